@@ -5,16 +5,8 @@ namespace GARVINEX
     using Microsoft.Office.Tools.Excel;
     using Excel = Microsoft.Office.Interop.Excel;
 
-    internal class Aux18
+    internal partial class Aux18
     {
-        /// <summary>
-        /// Last CFDIN row included in every range, with data starting at row 2 below the header.
-        /// For example, nReg = 150 gives ranges such as CFDIN!M2:M150. It must be set before M3
-        /// runs; the field's default of 0 would make every range end above its starting row. All
-        /// criteria ranges (AR and G) use the same end row as the summed range, which
-        /// SUMAR.SI.CONJUNTO needs because it requires ranges of equal size.
-        /// </summary>
-        public int nReg;
 
         /// <summary>
         /// Formulas are assigned through FormulaLocal, so Excel reads them in the user's interface

@@ -11,13 +11,8 @@ namespace GARVINEX
     /// Fills the RNOM summary sheet with formulas over the imported CFDIN rows. nReg must be set
     /// before M4 is called.
     /// </summary>
-    internal class Aux18
+    internal partial class Aux18
     {
-        /// <summary>
-        /// Last data row on CFDIN, counting row 1 as the header. Every SUMAR.SI.CONJUNTO range ends
-        /// at this row.
-        /// </summary>
-        public int nReg;
 
         /// <summary>
         /// Rewrites every formula on RNOM each time it runs, so running it again after nReg changes

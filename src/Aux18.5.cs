@@ -10,9 +10,8 @@ namespace GARVINEX
     /// <summary>
     /// Builds the RNOM summary from the CFDIN rows. Set nReg before calling M5.
     /// </summary>
-    class Aux18
+    partial class Aux18
     {
-        public int nReg;
         /// <summary>
         /// Overwrites the listed cells of RNOM on every call. Cells not listed here are left
         /// untouched. The RNOM sheet must exist, or the lookup by name fails.

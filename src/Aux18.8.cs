@@ -12,14 +12,8 @@ namespace GARVINEX
     using Excel = Microsoft.Office.Interop.Excel;
     using System.Xml.Serialization;
 
-    internal class Aux18
+    internal partial class Aux18
     {
-      /// <summary>
-      /// Last data row of CFDIN, used as the end of every criteria range, for example 250 gives
-      /// CFDIN!M2:M250. Set it before calling M8; rows past it are not counted, and a value below 2
-      /// gives inverted ranges.
-      /// </summary>
-      public int nReg;
 
       public void M8()
       {

@@ -16,14 +16,8 @@ namespace GARVINEX
     /// project 1, CC2 column C for project 2, CD3 column D for project 3. The three methods differ
     /// only in the column letter and the project number used as the criterion.
     /// </summary>
-    class Aux23
+    partial class Aux23
     {
-        /// <summary>
-        /// Last data row on COBROS, PAGOS, CFDIE and CFDIR. Every dynamic range runs from row 2 to
-        /// this row, so it must be set before any fill method runs. For example, with nReg = 250
-        /// the ranges read like COBROS!$U$2:$U250.
-        /// </summary>
-        public int nReg;
 
         /// <summary>
         /// The formulas go through FormulaLocal, so Excel parses them in its interface language.

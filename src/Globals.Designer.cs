@@ -9,6 +9,31 @@ namespace GARVINEX {
     internal sealed partial class Globals {
         private static Microsoft.Office.Tools.Excel.Factory _factory;
         private static ThisRibbonCollection _ThisRibbonCollection;  
+        private static ThisWorkbook _ThisWorkbook;
+        private static Hoja1 _Hoja1;
+        private static Hoja2 _Hoja2;
+        private static Hoja3 _Hoja3;
+        private static Hoja4 _Hoja4;
+        private static Hoja5 _Hoja5;
+        private static Hoja6 _Hoja6;
+        private static Hoja7 _Hoja7;
+        private static Hoja8 _Hoja8;
+        private static Hoja9 _Hoja9;
+        private static Hoja10 _Hoja10;
+        private static Hoja11 _Hoja11;
+        private static Hoja12 _Hoja12;
+        private static Hoja13 _Hoja13;
+        private static Hoja14 _Hoja14;
+        private static Hoja15 _Hoja15;
+        private static Hoja16 _Hoja16;
+        private static Hoja17 _Hoja17;
+        private static Hoja18 _Hoja18;
+        private static Hoja19 _Hoja19;
+        private static Hoja20 _Hoja20;
+        private static Hoja21 _Hoja21;
+        private static Hoja22 _Hoja22;
+        private static Hoja23 _Hoja23;
+        private static Hoja24 _Hoja24;
         
         internal static Hoja1 Hoja1 {
             get {

@@ -209,6 +209,8 @@ namespace GARVINEX {
         }
         
         #endregion
+        private global::System.Object missing;
+
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public Hoja12(Microsoft.Office.Tools.Excel.Factory factory, System.IServiceProvider serviceProvider) : 

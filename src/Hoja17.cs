@@ -130,6 +130,8 @@ namespace GARVINEX
 			Shutdown += new EventHandler(Hoja17_Shutdown);
 		}
 
+		private object missing;
+
 		[DebuggerNonUserCode]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public Hoja17(Factory factory, IServiceProvider serviceProvider)
