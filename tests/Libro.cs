@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Reflection;
 using ExcelHost;
 using Xunit;
@@ -9,6 +11,12 @@ namespace GARVINEX.Tests
     {
         public Libro() { Host = Host.Open(Assembly.Load("GARVINEX")); }
         public Host Host { get; }
+
+        /// <summary>A test data file, beside the tests.</summary>
+        public static string Dato(string nombre)
+        {
+            return Path.Combine(Path.GetDirectoryName(new Uri(typeof(Libro).Assembly.CodeBase).LocalPath), "Datos", nombre);
+        }
     }
 
     [CollectionDefinition("Libro")]
