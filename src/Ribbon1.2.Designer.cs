@@ -426,14 +426,17 @@ namespace GARVINEX
             Microsoft.Office.Tools.Ribbon.RibbonDropDownItem ribbonDropDownItemImpl67 = this.Factory.CreateRibbonDropDownItem();
             Microsoft.Office.Tools.Ribbon.RibbonDropDownItem ribbonDropDownItemImpl68 = this.Factory.CreateRibbonDropDownItem();
             Microsoft.Office.Tools.Ribbon.RibbonDropDownItem ribbonDropDownItemImpl69 = this.Factory.CreateRibbonDropDownItem();
+            Microsoft.Office.Tools.Ribbon.RibbonDropDownItem ribbonDropDownItemImpl80 = this.Factory.CreateRibbonDropDownItem();
             ribbonDropDownItemImpl66.Label = "SELECT";
             ribbonDropDownItemImpl67.Label = "MENSUAL";
             ribbonDropDownItemImpl68.Label = "OP SIN CFDI";
             ribbonDropDownItemImpl69.Label = "RETENCIONES";
+            ribbonDropDownItemImpl80.Label = "DIOT";
             this.dropDown14.Items.Add(ribbonDropDownItemImpl66);
             this.dropDown14.Items.Add(ribbonDropDownItemImpl67);
             this.dropDown14.Items.Add(ribbonDropDownItemImpl68);
             this.dropDown14.Items.Add(ribbonDropDownItemImpl69);
+            this.dropDown14.Items.Add(ribbonDropDownItemImpl80);
             this.dropDown14.Label = "IVA";
             this.dropDown14.Name = "dropDown14";
             this.dropDown14.SelectionChanged += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.dropDown14_SelectionChanged);

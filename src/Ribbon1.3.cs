@@ -34,7 +34,7 @@ namespace GARVINEX
             string h = hs.Name;
             // The active cell is expected to hold the full path of an invoice XML file from column
             // A.
-            string r = hs.Application.ActiveCell.Value;
+            string r = Convert.ToString(hs.Application.ActiveCell.Value);
 
             if (h == "CFDIE" || h == "CFDIR" || h == "CFDIC" || h == "CFDIN")
             {

@@ -41,7 +41,8 @@ namespace GARVINEX
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         protected override global::Microsoft.Office.Tools.Ribbon.IRibbonExtension[] CreateRibbonObjects() {
-            return new global::Microsoft.Office.Tools.Ribbon.IRibbonExtension[0];
+            return new global::Microsoft.Office.Tools.Ribbon.IRibbonExtension[] {
+                    new Ribbon1()};
         }
     }
     

@@ -228,6 +228,19 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic OLEObjects(object Index = null) { return new OLEObjects(this); }
 
+        public Sort Sort { get { return sort ?? (sort = new Sort(this)); } }
+        private Sort sort;
+
+        /// <summary>Turning it off removes the filter and shows every row again.</summary>
+        public bool AutoFilterMode
+        {
+            get { return Xl.AutoFilter.IsEnabled; }
+            set
+            {
+                if (!value) Xl.AutoFilter.Clear();
+            }
+        }
+
         private static string Text(object value)
         {
             return value == null || value == Type.Missing ? "" : Convert.ToString(value, CultureInfo.InvariantCulture);
@@ -535,6 +548,45 @@ namespace Microsoft.Office.Interop.Excel
             return true;
         }
 
+        /// <summary>Deletes the cells: whole rows are removed, other cells shift up.</summary>
+        public dynamic Delete(object Shift = null)
+        {
+            foreach (IXLRange a in Areas.OrderByDescending(a => a.RangeAddress.FirstAddress.RowNumber))
+            {
+                IXLRangeAddress r = a.RangeAddress;
+                if (r.FirstAddress.ColumnNumber == 1 && r.LastAddress.ColumnNumber == XLHelper.MaxColumnNumber)
+                    Sheet.Xl.Rows(r.FirstAddress.RowNumber, r.LastAddress.RowNumber).Delete();
+                else
+                    a.Delete(XLShiftDeletedCells.ShiftCellsUp);
+            }
+            return true;
+        }
+
+        /// <summary>Scrolls the window to the range: the stand-in's window always follows the active cell.</summary>
+        public dynamic Show() { return true; }
+
+        /// <summary>
+        /// Filters the rows of the range (down to the last used row) by the field'th column of it:
+        /// "=x" keeps the rows equal to x, "&gt;n" those greater than n.
+        /// </summary>
+        public dynamic AutoFilter(object Field = null, object Criteria1 = null, XlAutoFilterOperator Operator = XlAutoFilterOperator.xlAnd)
+        {
+            IXLRangeAddress r = Area.RangeAddress;
+            int last = Math.Max(Sheet.Xl.LastRowUsed()?.RowNumber() ?? 1, r.FirstAddress.RowNumber + 1);
+            IXLAutoFilter filter = Sheet.Xl.Range(r.FirstAddress.RowNumber, r.FirstAddress.ColumnNumber,
+                Math.Min(last, r.LastAddress.RowNumber), r.LastAddress.ColumnNumber).SetAutoFilter();
+            string criteria = Convert.ToString(Criteria1, CultureInfo.InvariantCulture);
+            string operand = criteria.Substring(1);
+            double number;
+            bool numeric = double.TryParse(operand, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+            IXLFilterColumn column = filter.Column(Convert.ToInt32(Field));
+            if (criteria.StartsWith(">")) column.GreaterThan(number);
+            else if (numeric) column.EqualTo(number);
+            else column.EqualTo(operand);
+            filter.Reapply();
+            return true;
+        }
+
         public dynamic ClearContents()
         {
             foreach (IXLRange a in Areas) a.Clear(XLClearOptions.Contents);
@@ -607,6 +659,105 @@ namespace Microsoft.Office.Interop.Excel
                 else c.FormulaR1C1 = r1c1;
             }
         }
+    }
+
+    /// <summary>A sheet's sort: the range, whether its first row is a header, and the key columns.</summary>
+    public class Sort
+    {
+        private readonly Worksheet sheet;
+        private Range range;
+        internal Sort(Worksheet sheet) { this.sheet = sheet; SortFields = new SortFields(); }
+
+        public XlYesNoGuess Header { get; set; }
+        public SortFields SortFields { get; }
+        public void SetRange(Range Rng) { range = Rng; }
+
+        /// <summary>
+        /// Moves whole rows of the range, values, formulas (kept relative to their new row) and
+        /// formats, in a stable order: numbers before text, blanks last.
+        /// </summary>
+        public void Apply()
+        {
+            IXLRangeAddress r = range.Area.RangeAddress;
+            int first = r.FirstAddress.RowNumber + (Header == XlYesNoGuess.xlYes ? 1 : 0);
+            int last = Math.Min(r.LastAddress.RowNumber, sheet.Xl.LastRowUsed()?.RowNumber() ?? 0);
+            int left = r.FirstAddress.ColumnNumber, right = Math.Min(r.LastAddress.ColumnNumber, sheet.Xl.LastColumnUsed()?.ColumnNumber() ?? left);
+            if (last <= first) return;
+
+            var rows = Enumerable.Range(first, last - first + 1).Select(row => new
+            {
+                Keys = SortFields.Fields.Select(f => Range.CellValue(sheet.Xl.Cell(row, f.Column))).ToArray(),
+                Cells = Enumerable.Range(left, right - left + 1).Select(col => sheet.Xl.Cell(row, col)).Select(c => new
+                {
+                    Formula = c.HasFormula ? c.FormulaR1C1 : null,
+                    Value = c.HasFormula ? Blank.Value : c.Value,
+                    Style = (IXLStyle)c.Style,
+                }).ToList(),
+            }).ToList();
+
+            IOrderedEnumerable<int> order = null;
+            var indexes = Enumerable.Range(0, rows.Count);
+            for (int k = 0; k < SortFields.Fields.Count; k++)
+            {
+                int key = k;
+                Func<int, object> by = i => rows[i].Keys[key];
+                bool descending = SortFields.Fields[k].Order == XlSortOrder.xlDescending;
+                order = order == null
+                    ? (descending ? indexes.OrderByDescending(by, Comparer) : indexes.OrderBy(by, Comparer))
+                    : (descending ? order.ThenByDescending(by, Comparer) : order.ThenBy(by, Comparer));
+            }
+            List<int> sorted = (order ?? indexes.OrderBy(i => i)).ToList();
+
+            for (int t = 0; t < sorted.Count; t++)
+            {
+                var source = rows[sorted[t]];
+                for (int c = 0; c < source.Cells.Count; c++)
+                {
+                    IXLCell cell = sheet.Xl.Cell(first + t, left + c);
+                    cell.Clear(XLClearOptions.Contents);
+                    if (source.Cells[c].Formula != null) cell.FormulaR1C1 = source.Cells[c].Formula;
+                    else cell.Value = source.Cells[c].Value;
+                    cell.Style = source.Cells[c].Style;
+                }
+            }
+        }
+
+        private static readonly IComparer<object> Comparer = Comparer<object>.Create((a, b) =>
+        {
+            int ra = Rank(a), rb = Rank(b);
+            if (ra != rb) return ra.CompareTo(rb);
+            if (ra == 0) return Number(a).CompareTo(Number(b));
+            if (ra == 1) return string.Compare(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
+            return 0;
+        });
+
+        private static double Number(object value) { return value is DateTime d ? d.ToOADate() : Convert.ToDouble(value); }
+
+        private static int Rank(object value)
+        {
+            if (value == null) return 2;
+            return value is double || value is DateTime ? 0 : 1;
+        }
+    }
+
+    public class SortFields
+    {
+        internal readonly List<SortField> Fields = new List<SortField>();
+
+        public SortField Add(Range Key, XlSortOn SortOn = XlSortOn.xlSortOnValues, XlSortOrder Order = XlSortOrder.xlAscending, object CustomOrder = null, object DataOption = null)
+        {
+            SortField field = new SortField { Column = Key.Column, Order = Order };
+            Fields.Add(field);
+            return field;
+        }
+
+        public void Clear() { Fields.Clear(); }
+    }
+
+    public class SortField
+    {
+        internal int Column;
+        internal XlSortOrder Order;
     }
 
     public class OffsetIndexer

@@ -22,18 +22,17 @@ namespace ExcelHost
         /// <summary>The sheet list beside the customization assembly: one sheet a line, code name and tab name.</summary>
         public const string SheetList = "Hojas.txt";
 
-        private readonly FlowLayoutPanel ribbonArea = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        private readonly FlowLayoutPanel ribbonArea = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 165, AutoScroll = true, WrapContents = false };
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 24 };
         private readonly FlowLayoutPanel sheetControls = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
-        private readonly DataGridView grid = new DataGridView
-        {
-            Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            SelectionMode = DataGridViewSelectionMode.CellSelect, MultiSelect = false,
-        };
+        private DataGridView grid;
         private bool refreshing;
 
         public Excel.Workbook Workbook { get; } = new Excel.Workbook();
         public List<IRibbonExtension> Ribbons { get; } = new List<IRibbonExtension>();
+
+        /// <summary>The active sheet's controls the window shows.</summary>
+        public Control.ControlCollection SheetControls { get { return sheetControls.Controls; } }
 
         Excel.Workbook IHostItemProvider.Workbook { get { return Workbook; } }
         object IServiceProvider.GetService(Type serviceType) { return serviceType == typeof(IHostItemProvider) ? this : null; }
@@ -54,7 +53,14 @@ namespace ExcelHost
         public static Host Open(Assembly customization)
         {
             Host host = new Host();
-            string list = Path.Combine(Path.GetDirectoryName(new Uri(customization.CodeBase).LocalPath), SheetList);
+            string folder = Path.GetDirectoryName(new Uri(customization.CodeBase).LocalPath);
+            // As the runtime does, the customization's own folder serves the assemblies it depends on.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string file = Path.Combine(folder, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
+            string list = Path.Combine(folder, SheetList);
             foreach (string line in File.ReadAllLines(list).Where(l => l.Trim().Length > 0))
             {
                 string[] parts = line.Split('\t');
@@ -87,7 +93,6 @@ namespace ExcelHost
 
         private void Build()
         {
-            Controls.Add(grid);
             Controls.Add(sheetControls);
             Controls.Add(tabs);
             Controls.Add(ribbonArea);
@@ -109,6 +114,20 @@ namespace ExcelHost
                 Workbook.Sheets[tabs.SelectedTab.Text].Activate();
                 RefreshView();
             };
+            RefreshView();
+        }
+
+        /// <summary>A grid of the given size over the active sheet (made anew: the grid does not resize reliably).</summary>
+        private void NewGrid(int rows, int cols)
+        {
+            if (grid != null) { Controls.Remove(grid); grid.Dispose(); }
+            grid = new DataGridView
+            {
+                Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.CellSelect, MultiSelect = false, ColumnCount = cols,
+            };
+            for (int c = 0; c < cols; c++) grid.Columns[c].HeaderText = XLHelper.GetColumnLetterFromNumber(c + 1);
+            grid.RowCount = rows;
             grid.CellValueNeeded += (s, e) => e.Value = Display((Excel.Worksheet)Workbook.Application.ActiveSheet, e.RowIndex + 1, e.ColumnIndex + 1);
             grid.CellValuePushed += (s, e) =>
             {
@@ -117,18 +136,27 @@ namespace ExcelHost
                 if (text.StartsWith("=")) cell.Formula = text; else cell.Value = text;
                 RefreshView();
             };
-            grid.CurrentCellChanged += (s, e) =>
-            {
-                if (refreshing || grid.CurrentCell == null) return;
-                ((Excel.Worksheet)Workbook.Application.ActiveSheet).get_Range(Address(grid.CurrentCell.RowIndex + 1, grid.CurrentCell.ColumnIndex + 1)).Select();
-            };
-            RefreshView();
+            grid.CellClick += (s, e) => SelectCurrentCell();
+            grid.KeyUp += (s, e) => SelectCurrentCell();
+            Controls.Add(grid);
+            grid.BringToFront();
+        }
+
+        /// <summary>The cell the user moved to in the grid becomes the active cell.</summary>
+        private void SelectCurrentCell()
+        {
+            if (refreshing || grid.CurrentCell == null) return;
+            ((Excel.Worksheet)Workbook.Application.ActiveSheet).get_Range(Address(grid.CurrentCell.RowIndex + 1, grid.CurrentCell.ColumnIndex + 1)).Select();
         }
 
         private Control GroupBox(RibbonGroup group)
         {
-            GroupBox box = new GroupBox { Text = group.Label, AutoSize = true };
-            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true };
+            GroupBox box = new GroupBox { Text = group.Label, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+            FlowLayoutPanel panel = new FlowLayoutPanel
+            {
+                Location = new Point(3, 16), AutoSize = true, FlowDirection = FlowDirection.TopDown,
+                WrapContents = true, MaximumSize = new Size(2000, 130),
+            };
             box.Controls.Add(panel);
             foreach (RibbonControl control in group.Items.Where(i => i.Visible))
             {
@@ -192,10 +220,7 @@ namespace ExcelHost
                 IXLWorksheet xl = Workbook.Xl.Worksheet(active.Name);
                 int rows = Math.Min(Math.Max(xl.LastRowUsed()?.RowNumber() ?? 0, active.ActiveCellRange().Row) + 20, 5000);
                 int cols = Math.Min(Math.Max(xl.LastColumnUsed()?.ColumnNumber() ?? 0, active.ActiveCellRange().Column) + 3, 200);
-                grid.RowCount = 0;
-                grid.ColumnCount = cols;
-                for (int c = 0; c < cols; c++) grid.Columns[c].HeaderText = XLHelper.GetColumnLetterFromNumber(c + 1);
-                grid.RowCount = rows;
+                if (grid == null || grid.RowCount != rows || grid.ColumnCount != cols) NewGrid(rows, cols);
                 Excel.Range cell = active.ActiveCellRange();
                 grid.CurrentCell = grid[cell.Column - 1, cell.Row - 1];
                 grid.Invalidate();

@@ -13,10 +13,8 @@ namespace GARVINEX.Tests
         public void J0_OpeningTheWorkbookLaysOutTheSheetsAndShowsClientesAtW1()
         {
             Excel.Application app = libro.Host.Workbook.Application;
-            Excel.Worksheet active = app.ActiveSheet;
-            Assert.Equal("CLIENTES", active.Name);
-            Assert.Equal(1, app.ActiveCell.Row);
-            Assert.Equal(23, app.ActiveCell.Column);
+            Assert.Equal("CLIENTES", libro.HojaInicial);
+            Assert.Equal(new[] { 1, 23 }, libro.CeldaInicial);
 
             Assert.Equal("CALCULO DEL FACTOR INFLACIONARIO DEL EJERCICIO", app.Sheets["FINF"].Range["A1"].Value);
             Assert.Equal("RESUMEN DE CFDIs DE NOMINAS POR CONCEPTO", app.Sheets["RNOM"].Range["A1"].Value);

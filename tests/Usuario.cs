@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ExcelHost;
+using Microsoft.Office.Tools.Ribbon;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace GARVINEX.Tests
+{
+    /// <summary>What a user does in the host window: choose ribbon items, answer the dialogs, select and type cells.</summary>
+    public static class Usuario
+    {
+        public static Excel.Application App(this Host host) { return host.Workbook.Application; }
+
+        public static Excel.Worksheet Hoja(this Host host, string nombre) { return host.Workbook.Sheets[nombre]; }
+
+        public static Excel.Worksheet Activa(this Host host) { return host.Workbook.Application.ActiveSheet; }
+
+        /// <summary>Shows the sheet's tab and selects one of its cells, as a click on the tab and the cell does.</summary>
+        public static Excel.Worksheet Ir(this Host host, string hoja, string celda = "A1")
+        {
+            Excel.Worksheet sheet = host.Hoja(hoja);
+            sheet.Visible = Excel.XlSheetVisibility.xlSheetVisible;
+            sheet.Activate();
+            sheet.get_Range(celda).Select();
+            host.RefreshView();
+            return sheet;
+        }
+
+        /// <summary>Chooses an item of a ribbon drop-down.</summary>
+        public static void Elegir(this Host host, string lista, string opcion)
+        {
+            Controles(host).OfType<RibbonDropDown>().Single(d => d.Name == lista).Select(opcion);
+            host.RefreshView();
+        }
+
+        /// <summary>Clicks a ribbon button, or one of a drop-down's buttons.</summary>
+        public static void Pulsar(this Host host, string boton)
+        {
+            RibbonDropDown dueño = Controles(host).OfType<RibbonDropDown>().FirstOrDefault(d => d.Buttons.Any(b => b.Name == boton));
+            if (dueño != null) dueño.PerformButtonClick(dueño.Buttons.Single(b => b.Name == boton));
+            else Controles(host).OfType<RibbonButton>().Single(b => b.Name == boton).PerformClick();
+            host.RefreshView();
+        }
+
+        /// <summary>A control of the active sheet that the host window shows.</summary>
+        public static T ControlDeHoja<T>(this Host host, string nombre) where T : Control
+        {
+            return host.SheetControls.OfType<T>().SingleOrDefault(c => c.Name == nombre);
+        }
+
+        private static IEnumerable<RibbonControl> Controles(Host host)
+        {
+            return host.Ribbons.OfType<RibbonBase>().SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items);
+        }
+
+        /// <summary>
+        /// Runs what the user does while answering, in order, each dialog it shows: "Yes", "No",
+        /// "OK" or "Cancel" for a message box (OK when none is left), "Cancel" or file paths for
+        /// the file dialog. Returns the messages shown.
+        /// </summary>
+        public static List<string> Responder(Action accion, params string[] respuestas)
+        {
+            List<string> mensajes = new List<string>();
+            Queue<string> cola = new Queue<string>(respuestas);
+            HashSet<Form> atendidos = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !atendidos.Contains(f)).ToList())
+                {
+                    FieldInfo texto = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (texto != null)
+                    {
+                        atendidos.Add(form);
+                        mensajes.Add((string)texto.GetValue(form));
+                        Boton(form, cola.Count > 0 ? cola.Dequeue() : "OK").PerformClick();
+                    }
+                    else if (form.GetType().Name == "DialogForm")
+                    {
+                        atendidos.Add(form);
+                        string respuesta = cola.Dequeue();
+                        if (respuesta == "Cancel") { Boton(form, "Cancel").PerformClick(); continue; }
+                        form.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = respuesta;
+                        Boton(form, "Open").PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return mensajes;
+        }
+
+        private static Button Boton(Form form, string texto)
+        {
+            return form.Controls.OfType<Button>().Single(b => b.Text == texto);
+        }
+    }
+}
