@@ -241,7 +241,7 @@ namespace GARVINEX
                     {
                         // CFDIN has a wider layout, with its date in AQ. The other sheets keep the
                         // date in AN and the folio in E. Rows past 20000 are left unsorted.
-                        hs.Sort.SetRange(hs.Range["A1:AR20000"]);
+                        hs.Sort.SetRange(hs.Range["A1:AT20000"]);
                         hs.Sort.Header = Excel.XlYesNoGuess.xlYes;
                         hs.Sort.SortFields.Add(hs.Range["AQ:AQ"], Excel.XlSortOn.xlSortOnValues,
                             Excel.XlSortOrder.xlAscending);

@@ -22,9 +22,9 @@ namespace GARVINEX
             // MONEDA, TIPO COMP and RFC filter on the active cell's own value, so the user must be
             // on a cell in that column. PERIODO instead reads column E or C of the active row, so
             // any cell in the row works.
-            string valA = SHEET.Application.ActiveCell.Value;
-            string valE = SHEET.Range["E" + selrow].Value;
-            string valC = SHEET.Range["C" + selrow].Value;
+            string valA = Convert.ToString(SHEET.Application.ActiveCell.Value);
+            string valE = Convert.ToString(SHEET.Range["E" + selrow].Value);
+            string valC = Convert.ToString(SHEET.Range["C" + selrow].Value);
 
             String sel = dropDown3.SelectedItem.Label;
 
@@ -215,7 +215,7 @@ namespace GARVINEX
         {
             Excel.Worksheet SHEET = (Excel.Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
             string SHEETN = SHEET.Name.ToString();
-            string valA = SHEET.Application.ActiveCell.Value;
+            string valA = Convert.ToString(SHEET.Application.ActiveCell.Value);
 
             String sel = dropDown6.SelectedItem.Label;
 

@@ -45,9 +45,13 @@ namespace GARVINEX
 			bt.Unprotect("4954");
 			openFileDialog2.Multiselect = true;
 			openFileDialog2.Filter = "Archivos xml|*.xml";
-			// If the dialog is cancelled, FileNames is empty, the loop does nothing, and the sheet
-			// is still re-protected below.
-			openFileDialog2.ShowDialog();
+			// A cancelled dialog still holds its default file name, so anything but OK protects
+			// the sheet again and ends here, before the loop.
+			if (openFileDialog2.ShowDialog() != DialogResult.OK)
+			{
+				bt.Protect(4954, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+				return;
+			}
 			string dx;
 			object fs;
 			object ge;

@@ -468,7 +468,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Hides whole columns when the range spans whole columns, else its rows.</summary>
         public dynamic Hidden
         {
-            get { return Sheet.Xl.Column(Column).IsHidden; }
+            get
+            {
+                IXLRangeAddress r = Area.RangeAddress;
+                return r.FirstAddress.ColumnNumber == 1 && r.LastAddress.ColumnNumber == XLHelper.MaxColumnNumber
+                    ? Sheet.Xl.Row(Row).IsHidden : Sheet.Xl.Column(Column).IsHidden;
+            }
             set
             {
                 bool hide = Convert.ToBoolean(value);
@@ -651,7 +656,7 @@ namespace Microsoft.Office.Interop.Excel
                 Value = text;
                 return;
             }
-            string formula = FormulaText.Prepare(text.Substring(1), local);
+            string formula = FormulaText.Prepare(text.Substring(1).TrimStart(), local);
             string r1c1 = null;
             foreach (IXLCell c in Cells.ToList())
             {

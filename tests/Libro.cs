@@ -25,6 +25,12 @@ namespace GARVINEX.Tests
         public string HojaInicial { get; }
         public int[] CeldaInicial { get; }
 
+        /// <summary>Several test data files as typed into the file dialog's name box.</summary>
+        public static string Archivos(params string[] nombres)
+        {
+            return string.Join(" ", Array.ConvertAll(nombres, n => "\"" + Dato(n) + "\""));
+        }
+
         /// <summary>A test data file, beside the tests.</summary>
         public static string Dato(string nombre)
         {

@@ -81,9 +81,9 @@ namespace GARVINEX.Tests
                     else if (form.GetType().Name == "DialogForm")
                     {
                         atendidos.Add(form);
-                        string respuesta = cola.Dequeue();
+                        string respuesta = cola.Count > 0 ? cola.Dequeue() : "Cancel";
                         if (respuesta == "Cancel") { Boton(form, "Cancel").PerformClick(); continue; }
-                        form.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = respuesta;
+                        form.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = respuesta;
                         Boton(form, "Open").PerformClick();
                     }
                 }
