@@ -59,7 +59,7 @@ namespace GARVINEX.Tests
         /// <summary>
         /// Runs what the user does while answering, in order, each dialog it shows: "Yes", "No",
         /// "OK" or "Cancel" for a message box (OK when none is left), "Cancel" or file paths for
-        /// the file dialog. Returns the messages shown.
+        /// the file dialog, the text to type for an input box. Returns the messages shown.
         /// </summary>
         public static List<string> Responder(Action accion, params string[] respuestas)
         {
@@ -85,6 +85,13 @@ namespace GARVINEX.Tests
                         if (respuesta == "Cancel") { Boton(form, "Cancel").PerformClick(); continue; }
                         form.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = respuesta;
                         Boton(form, "Open").PerformClick();
+                    }
+                    else if (!(form is Host) && form.Controls.OfType<TextBox>().Any())
+                    {
+                        // The input box: type the answer and press OK.
+                        atendidos.Add(form);
+                        form.Controls.OfType<TextBox>().Single().Text = cola.Dequeue();
+                        Boton(form, "OK").PerformClick();
                     }
                 }
             };
