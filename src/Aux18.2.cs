@@ -85,6 +85,7 @@ namespace GARVINEX
 			// Row 24 takes its total from CFDIN AE, the source for the remainder in row 23.
 			sh.get_Range("C24").FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + nReg + ",CFDIN!AR2:AR" + nReg + ",2,CFDIN!G2:G" + nReg + ",\"N\")";
 			sh.get_Range("E24").FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + nReg + ",CFDIN!AR2:AR" + nReg + ",\"<3\",CFDIN!G2:G" + nReg + ",\"N\")";
+			sh.get_Range("F26").Value = 0;
 		}
 	}
 }

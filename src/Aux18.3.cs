@@ -80,7 +80,7 @@ namespace GARVINEX
             ((Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RNOM"]).Range["E23", Type.Missing].FormulaLocal = "=E24-SUMA(E17:E22)";
             ((Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RNOM"]).Range["C24", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + this.nReg.ToString() + ",CFDIN!AR2:AR" + this.nReg.ToString() + ",3,CFDIN!G2:G" + this.nReg.ToString() + ",\"N\")";
             ((Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RNOM"]).Range["E24", Type.Missing].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + this.nReg.ToString() + ",CFDIN!AR2:AR" + this.nReg.ToString() + ",\"<4\",CFDIN!G2:G" + this.nReg.ToString() + ",\"N\")";
-            ((Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RNOM"]).Range["F26", Type.Missing].Value[Type.Missing] = 0;
+            ((Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RNOM"]).Range["F26", Type.Missing].set_Value(Type.Missing, 0);
         }
     }
 }

@@ -157,7 +157,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 aa = new Aux18();
                 aa.M1();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 a11 = new Aux18();
                 a11.RFC1();
@@ -170,7 +170,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 bb = new Aux18();
                 bb.M2();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 bb1 = new Aux18();
                 bb1.RFC1();
@@ -181,7 +181,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 cc = new Aux18();
                 cc.M3();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 cc1 = new Aux18();
                 cc1.RFC1();
@@ -192,7 +192,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 dd = new Aux18();
                 dd.M4();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 dd1 = new Aux18();
                 dd1.RFC1();
@@ -203,7 +203,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 ee = new Aux18();
                 ee.M5();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 ee1 = new Aux18();
                 ee1.RFC1();
@@ -214,7 +214,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 ff = new Aux18();
                 ff.M6();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 ff1 = new Aux18();
                 ff1.RFC1();
@@ -225,7 +225,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 gg = new Aux18();
                 gg.M7();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 gg1 = new Aux18();
                 gg1.RFC1();
@@ -236,7 +236,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 hh = new Aux18();
                 hh.M8();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 hh1 = new Aux18();
                 hh1.RFC1();
@@ -247,7 +247,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 ii = new Aux18();
                 ii.M9();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 ii1 = new Aux18();
                 ii1.RFC1();
@@ -258,7 +258,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 jj = new Aux18();
                 jj.M10();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 jj1 = new Aux18();
                 jj1.RFC1();
@@ -269,7 +269,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 kk = new Aux18();
                 kk.M11();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 kk1 = new Aux18();
                 kk1.RFC1();
@@ -280,7 +280,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 mm01 = new Aux18();
                 mm01.M12();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM;
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 mm = new Aux18();
                 mm.RFC1();
