@@ -11,6 +11,9 @@ namespace GARVINEX {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         private global::System.Object missing = global::System.Type.Missing;
         
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
+        internal Microsoft.Office.Tools.Excel.Controls.ComboBox cbRET;
+        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public Hoja22(global::Microsoft.Office.Tools.Excel.Factory factory, global::System.IServiceProvider serviceProvider) : 
@@ -34,6 +37,7 @@ namespace GARVINEX {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         protected override void FinishInitialization() {
+            this.InternalStartup();
             this.OnStartup();
         }
         
@@ -106,12 +110,31 @@ namespace GARVINEX {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         private void InitializeControls() {
+            this.cbRET = new Microsoft.Office.Tools.Excel.Controls.ComboBox(global::GARVINEX.Globals.Factory, this.ItemProvider, this.HostContext, "BE614DA9D1120EB81F9B675F29845F4D118CED", "BE614DA9D1120EB81F9B675F29845F4D118CED", this, "cbRET");
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         private void InitializeComponents() {
+            this.cbRET.Items.AddRange(new object[] {
+                        "1",
+                        "2",
+                        "3",
+                        "4",
+                        "5",
+                        "6",
+                        "7",
+                        "8",
+                        "9",
+                        "10",
+                        "11",
+                        "12",
+                        "ACUM"});
+            this.cbRET.Name = "cbRET";
+            this.cbRET.Text = "MES";
+            this.cbRET.Visible = false;
+            this.cbRET.BindingContext = this.BindingContext;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

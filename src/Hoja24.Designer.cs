@@ -11,6 +11,9 @@ namespace GARVINEX {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         private global::System.Object missing = global::System.Type.Missing;
         
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
+        internal Microsoft.Office.Tools.Excel.Controls.ComboBox cbMonitor;
+        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public Hoja24(global::Microsoft.Office.Tools.Excel.Factory factory, global::System.IServiceProvider serviceProvider) : 
@@ -34,6 +37,7 @@ namespace GARVINEX {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         protected override void FinishInitialization() {
+            this.InternalStartup();
             this.OnStartup();
         }
         
@@ -106,12 +110,30 @@ namespace GARVINEX {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         private void InitializeControls() {
+            this.cbMonitor = new Microsoft.Office.Tools.Excel.Controls.ComboBox(global::GARVINEX.Globals.Factory, this.ItemProvider, this.HostContext, "F1FC30462C83790B9B4F0820D5FA3A63609F02", "F1FC30462C83790B9B4F0820D5FA3A63609F02", this, "cbMonitor");
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "17.0.0.0")]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         private void InitializeComponents() {
+            this.cbMonitor.Items.AddRange(new object[] {
+                        "1",
+                        "2",
+                        "3",
+                        "4",
+                        "5",
+                        "6",
+                        "7",
+                        "8",
+                        "9",
+                        "10",
+                        "11",
+                        "12"});
+            this.cbMonitor.Name = "cbMonitor";
+            this.cbMonitor.Text = "MES";
+            this.cbMonitor.Visible = false;
+            this.cbMonitor.BindingContext = this.BindingContext;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
