@@ -45,6 +45,34 @@ namespace GARVINEX.Tests
             host.RefreshView();
         }
 
+        /// <summary>Empties the sheet's data rows and imports the files with the ribbon button, answering Yes.</summary>
+        public static List<string> Importar(this Host host, string hoja, string boton, params string[] archivos)
+        {
+            Excel.Worksheet sheet = host.Ir(hoja);
+            sheet.AutoFilterMode = false;
+            sheet.get_Range("A2:AW50").ClearContents();
+            host.Ir(hoja);
+            return Responder(() => host.Pulsar(boton), "Yes", Libro.Archivos(archivos));
+        }
+
+        /// <summary>Types the year of calculation into INICIO!C3; a text year goes into a cell formatted as text.</summary>
+        public static void Ejercicio(this Host host, object año)
+        {
+            Excel.Range c3 = host.Hoja("INICIO").get_Range("C3");
+            c3.NumberFormat = año is string ? "@" : "General";
+            c3.Value = año;
+        }
+
+        /// <summary>Opens a sheet from the ribbon and picks an item of its month combo box; returns the messages shown.</summary>
+        public static List<string> Mes(this Host host, string lista, string opcion, string combo, string mes)
+        {
+            host.Elegir(lista, opcion);
+            ComboBox meses = host.ControlDeHoja<ComboBox>(combo);
+            return Responder(() => { meses.SelectedIndex = meses.Items.IndexOf(mes); host.RefreshView(); });
+        }
+
+        public static object Valor(this Excel.Worksheet hoja, string celda) { return hoja.get_Range(celda).Value; }
+
         /// <summary>A control of the active sheet that the host window shows.</summary>
         public static T ControlDeHoja<T>(this Host host, string nombre) where T : Control
         {
