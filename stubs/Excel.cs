@@ -97,7 +97,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Workbook book;
         internal Sheets(Workbook book) { this.book = book; }
-        public int Count { get { return book.List.Count; } }
 
         public dynamic this[object Index]
         {
@@ -149,7 +148,7 @@ namespace Microsoft.Office.Interop.Excel
             CodeName = codeName;
         }
 
-        public string CodeName { get; }
+        internal string CodeName { get; }
         public string Name { get { return Xl.Name; } set { Xl.Name = value; } }
         public Application Application { get { return Book.Application; } }
         public Worksheet_RangeType Range { get { return new Worksheet_RangeType(this); } }
@@ -297,11 +296,6 @@ namespace Microsoft.Office.Interop.Excel
             get { return range.Area.FirstCell().Style.Font.FontSize; }
             set { foreach (IXLStyle st in range.Styles) st.Font.FontSize = Convert.ToDouble(value); }
         }
-        public dynamic Bold
-        {
-            get { return range.Area.FirstCell().Style.Font.Bold; }
-            set { foreach (IXLStyle st in range.Styles) st.Font.Bold = Convert.ToBoolean(value); }
-        }
     }
 
     public class Borders
@@ -365,10 +359,8 @@ namespace Microsoft.Office.Interop.Excel
         private IEnumerable<IXLCell> Cells { get { return Areas.SelectMany(a => a.Cells(false)); } }
 
         public Application Application { get { return Sheet.Application; } }
-        public Worksheet Worksheet { get { return Sheet; } }
         public int Row { get { return Area.RangeAddress.FirstAddress.RowNumber; } }
         public int Column { get { return Area.RangeAddress.FirstAddress.ColumnNumber; } }
-        public int Count { get { return Areas.Sum(a => a.RowCount() * a.ColumnCount()); } }
 
         /// <summary><c>range[1]</c> is the first cell, <c>range[2]</c> the one below it.</summary>
         public dynamic this[object RowIndex, object ColumnIndex = null]
