@@ -781,6 +781,7 @@ namespace Microsoft.Office.Interop.Excel
             { "BUSCARV", "VLOOKUP" }, { "FECHA", "DATE" }, { "TEXTO", "TEXT" }, { "ENTERO", "INT" }, { "MES", "MONTH" },
             { "AÑO", "YEAR" }, { "INDICE", "INDEX" }, { "COINCIDIR", "MATCH" }, { "CONCATENAR", "CONCATENATE" },
             { "DECIMAL", "FIXED" }, { "SLN", "SLN" }, { "Y", "AND" }, { "FALSO", "FALSE" }, { "VERDADERO", "TRUE" },
+            { "VALOR", "VALUE" },
         };
 
         private static readonly Regex Name = new Regex(@"[A-Za-zÑñ_][A-Za-zÑñ0-9_.]*");

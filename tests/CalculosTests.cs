@@ -74,6 +74,28 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
+        public void J8_J26_SortedPueRowsKeepTheirMonthAndIvamTakesThatMonthsBaseAndIva()
+        {
+            host.Ejercicio("2023");
+            try
+            {
+                host.Importar("PAGOS", "button6", "cfdi40_marzo.xml");
+                host.Importar("COBROS", "button6", "cfdi40_ingreso.xml", "cfdi40_marzo.xml");
+                Excel.Worksheet cobros = host.Hoja("COBROS");
+                host.Elegir("dropDown5", "PERIODO");
+                Assert.Equal(new object[] { 3001.0, 3.0, 2001.0, 5.0 },
+                    new[] { cobros.Valor("B2"), cobros.Valor("I2"), cobros.Valor("B3"), cobros.Valor("I3") });
+
+                // March: 2000.00 at 16 % with 320.00 of IVA, on both sides.
+                Excel.Worksheet ivam = host.Hoja("IVAM");
+                host.Mes("dropDown14", "MENSUAL", "cbIvam", "3");
+                Assert.Equal(new object[] { 2000.0, 2000.0, 320.0, 320.0 },
+                    new[] { ivam.Valor("D5"), ivam.Valor("D12"), ivam.Valor("D22"), ivam.Valor("D23") });
+            }
+            finally { host.Ejercicio(null); }
+        }
+
+        [Fact]
         public void J26_IvamFillsAMonthOrTheYearZeroClearsAndDiotSumsPagosByRfc()
         {
             host.Ejercicio("2022");

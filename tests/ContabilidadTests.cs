@@ -73,7 +73,7 @@ namespace GARVINEX.Tests
             host.Ejercicio(null);
             Assert.Equal(new[] { "NO SE HA CAPTURADO EL EJERCICIO DE CALCULO" }, Usuario.Responder(() => host.Pulsar("button5")));
 
-            host.Ejercicio(2023);
+            host.Ejercicio("2023");
             try
             {
                 afijo.get_Range("A5").Value = "EQUIPO DE COMPUTO";
@@ -103,7 +103,7 @@ namespace GARVINEX.Tests
             host.Ejercicio(null);
             Assert.Equal(new[] { "NO SE HA DEFINIDO EL EJERCICIO DE CALCULO" }, Usuario.Responder(() => boton.PerformClick()));
 
-            host.Ejercicio(2023);
+            host.Ejercicio("2023");
             try
             {
                 Assert.Equal(new[] { "CALCULO DEL FACTOR CONCLUIDO SATISFACTORIAMENTE" }, Usuario.Responder(() => boton.PerformClick()));

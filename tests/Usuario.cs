@@ -55,12 +55,10 @@ namespace GARVINEX.Tests
             return Responder(() => host.Pulsar(boton), "Yes", Libro.Archivos(archivos));
         }
 
-        /// <summary>Types the year of calculation into INICIO!C3; a text year goes into a cell formatted as text.</summary>
-        public static void Ejercicio(this Host host, object año)
+        /// <summary>Types the year of calculation into INICIO!C3 (null empties it).</summary>
+        public static void Ejercicio(this Host host, string año)
         {
-            Excel.Range c3 = host.Hoja("INICIO").get_Range("C3");
-            c3.NumberFormat = año is string ? "@" : "General";
-            c3.Value = año;
+            host.Hoja("INICIO").get_Range("C3").Value = año;
         }
 
         /// <summary>Opens a sheet from the ribbon and picks an item of its month combo box; returns the messages shown.</summary>
