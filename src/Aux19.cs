@@ -74,11 +74,11 @@ namespace GARVINEX
             // gives 300, and 1234.9 would give 1234.
             worksheet.Range["B18"].FormulaLocal =
                 "=TRUNCAR(B16*B17,0)";
-            // This sums COBROS column M where column C equals the month number 1. There is no
+            // This sums COBROS column Q where column I equals the month number 1. There is no
             // SI.ERROR, so an error in the range shows in this cell and in every cell that depends
             // on it.
             worksheet.Range["B19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",1)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",1)";
             worksheet.Range["B20"].FormulaLocal =
                 "=B19";
             // This result can be negative, because no floor is applied here.
@@ -136,7 +136,7 @@ namespace GARVINEX
             // The COBROS criterion is the month number 2, without a leading zero, unlike the CFDI
             // keys.
             worksheet.Range["C19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",2)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",2)";
             // This running total of payments is what row 21 subtracts from the month's tax.
             worksheet.Range["C20"].FormulaLocal =
                 "=B20+C19";
@@ -186,7 +186,7 @@ namespace GARVINEX
             worksheet.Range["D18"].FormulaLocal =
                 "=TRUNCAR(D16*D17,0)";
             worksheet.Range["D19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",3)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",3)";
             worksheet.Range["D20"].FormulaLocal =
                 "=C20+D19";
             worksheet.Range["D21"].FormulaLocal =
@@ -230,7 +230,7 @@ namespace GARVINEX
             worksheet.Range["E18"].FormulaLocal =
                 "=TRUNCAR(E16*E17,0)";
             worksheet.Range["E19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",4)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",4)";
             worksheet.Range["E20"].FormulaLocal =
                 "=D20+E19";
             worksheet.Range["E21"].FormulaLocal =
@@ -274,7 +274,7 @@ namespace GARVINEX
             worksheet.Range["F18"].FormulaLocal =
                 "=TRUNCAR(F16*F17,0)";
             worksheet.Range["F19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",5)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",5)";
             worksheet.Range["F20"].FormulaLocal =
                 "=E20+F19";
             worksheet.Range["F21"].FormulaLocal =
@@ -318,7 +318,7 @@ namespace GARVINEX
             worksheet.Range["G18"].FormulaLocal =
                 "=TRUNCAR(G16*G17,0)";
             worksheet.Range["G19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",6)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",6)";
             worksheet.Range["G20"].FormulaLocal =
                 "=F20+G19";
             worksheet.Range["G21"].FormulaLocal =
@@ -362,7 +362,7 @@ namespace GARVINEX
             worksheet.Range["H18"].FormulaLocal =
                 "=TRUNCAR(H16*H17,0)";
             worksheet.Range["H19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",7)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",7)";
             worksheet.Range["H20"].FormulaLocal =
                 "=G20+H19";
             worksheet.Range["H21"].FormulaLocal =
@@ -406,7 +406,7 @@ namespace GARVINEX
             worksheet.Range["I18"].FormulaLocal =
                 "=TRUNCAR(I16*I17,0)";
             worksheet.Range["I19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",8)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",8)";
             worksheet.Range["I20"].FormulaLocal =
                 "=H20+I19";
             worksheet.Range["I21"].FormulaLocal =
@@ -450,7 +450,7 @@ namespace GARVINEX
             worksheet.Range["J18"].FormulaLocal =
                 "=TRUNCAR(J16*J17,0)";
             worksheet.Range["J19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",9)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",9)";
             worksheet.Range["J20"].FormulaLocal =
                 "=I20+J19";
             worksheet.Range["J21"].FormulaLocal =
@@ -496,7 +496,7 @@ namespace GARVINEX
             worksheet.Range["K18"].FormulaLocal =
                 "=TRUNCAR(K16*K17,0)";
             worksheet.Range["K19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",10)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",10)";
             worksheet.Range["K20"].FormulaLocal =
                 "=J20+K19";
             worksheet.Range["K21"].FormulaLocal =
@@ -540,7 +540,7 @@ namespace GARVINEX
             worksheet.Range["L18"].FormulaLocal =
                 "=TRUNCAR(L16*L17,0)";
             worksheet.Range["L19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",11)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",11)";
             worksheet.Range["L20"].FormulaLocal =
                 "=K20+L19";
             worksheet.Range["L21"].FormulaLocal =
@@ -588,7 +588,7 @@ namespace GARVINEX
             worksheet.Range["M18"].FormulaLocal =
                 "=TRUNCAR(M16*M17,0)";
             worksheet.Range["M19"].FormulaLocal =
-                "=SUMAR.SI.CONJUNTO(COBROS!$M$2:$M" + nReg.ToString() + ",COBROS!$C$2:$C" + nReg.ToString() + ",12)";
+                "=SUMAR.SI.CONJUNTO(COBROS!$Q$2:$Q" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",12)";
             worksheet.Range["M20"].FormulaLocal =
                 "=L20+M19";
             worksheet.Range["M21"].FormulaLocal =

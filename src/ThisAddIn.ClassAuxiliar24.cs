@@ -78,15 +78,15 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,1)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<2\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",1)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<2\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",1)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<2\")";
             // These three DYP columns start at row 4, one row above the other DYP ranges. The
             // three sums are added together to give a single figure.
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,1)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,1)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,1)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<2\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<2\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<2\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",1)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<2\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",1)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<2\")";
             // RET!D9 holds no month filter, so F8 shows the same cell for every month.
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
@@ -152,13 +152,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,2)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<3\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",2)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<3\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",2)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<3\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,2)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,2)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,2)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<3\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<3\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<3\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",2)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<3\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",2)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<3\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before the two calls on o23, which must run before C9 links to
@@ -215,13 +215,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,3)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<4\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",3)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<4\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",3)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<4\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,3)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,3)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,3)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<4\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<4\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<4\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",3)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<4\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",3)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<4\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CD3 and CN3 run on separate instances.
@@ -276,13 +276,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,4)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<5\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",4)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<5\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",4)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<5\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,4)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,4)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,4)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<5\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<5\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<5\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",4)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<5\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",4)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<5\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CE4 and CN4 run.
@@ -336,13 +336,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,5)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<6\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",5)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<6\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",5)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<6\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,5)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,5)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,5)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<6\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<6\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<6\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",5)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<6\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",5)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<6\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CF5 and CN5 run.
@@ -397,13 +397,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,6)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<7\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",6)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<7\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",6)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<7\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,6)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,6)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,6)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<7\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<7\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<7\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",6)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<7\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",6)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<7\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CG6 and CN6 run.
@@ -457,13 +457,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,7)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<8\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",7)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<8\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",7)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<8\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,7)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,7)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,7)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<8\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<8\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<8\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",7)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<8\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",7)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<8\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CH7 and CN7 run.
@@ -517,13 +517,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,8)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<9\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",8)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<9\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",8)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<9\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,8)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,8)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,8)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<9\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<9\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<9\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",8)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<9\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",8)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<9\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CI8 and CN8 run.
@@ -577,13 +577,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,9)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<10\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",9)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<10\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",9)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<10\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,9)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,9)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,9)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<10\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<10\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<10\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",9)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<10\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",9)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<10\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CJ9 and CN9 run.
@@ -637,13 +637,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,10)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<11\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",10)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<11\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",10)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<11\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,10)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,10)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,10)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<11\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<11\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<11\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",10)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<11\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",10)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<11\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CK10 and CN10 run.
@@ -697,13 +697,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,11)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<12\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",11)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<12\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",11)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<12\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,11)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,11)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,11)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<12\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<12\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<12\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",11)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<12\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",11)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<12\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CL11 and CN11 run.
@@ -758,13 +758,13 @@ namespace GARVINEX
             h24.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,12)";
             h24.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!H5:H49,DYP!B5:B49,\"<13\")";
 
-            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",12)";
-            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!M2:M" + nReg + ",PAGOS!C2:C" + nReg + ",\"<13\")";
+            h24.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",12)";
+            h24.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!Q2:Q" + nReg + ",PAGOS!I2:I" + nReg + ",\"<13\")";
             h24.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,12)+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,12)+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,12)";
             h24.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!I4:I49,DYP!B4:B49,\"<13\")+SUMAR.SI.CONJUNTO(DYP!J4:J49,DYP!B4:B49,\"<13\")+SUMAR.SI.CONJUNTO(DYP!K4:K49,DYP!B4:B49,\"<13\")";
 
-            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",12)";
-            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!M2:M" + nReg + ",COBROS!C2:C" + nReg + ",\"<13\")";
+            h24.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",12)";
+            h24.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!Q2:Q" + nReg + ",COBROS!I2:I" + nReg + ",\"<13\")";
             h24.Range["F8"].FormulaLocal = "=RET!D9";
 
             // IVAM is unlocked before CM12 and CN12 run.

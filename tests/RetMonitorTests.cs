@@ -45,6 +45,26 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
+        public void J25_J28_IsrmAndMonitorSumTheIsrWithheldOnTheMonthsCobrosAndPagos()
+        {
+            host.Ejercicio("2023");
+            try
+            {
+                host.Importar("PAGOS", "button6", "cfdi40_marzo.xml");
+                host.Importar("COBROS", "button6", "cfdi40_ingreso.xml", "cfdi40_marzo.xml");
+                // ISR withheld: 200.00 on the March invoice, 100.00 on the May one.
+                host.Mes("dropDown13", "MENSUAL", "cbISRM", "3");
+                Assert.Equal(200.0, host.Hoja("ISRM").Valor("D19"));
+
+                Excel.Worksheet monitor = host.Hoja("MONITOR");
+                host.Mes("dropDown12", "MONITOR", "cbMonitor", "5");
+                Assert.Equal(new object[] { 0.0, 200.0, 100.0, 300.0 },
+                    new[] { monitor.Valor("C7"), monitor.Valor("D7"), monitor.Valor("C8"), monitor.Valor("D8") });
+            }
+            finally { host.Ejercicio(null); }
+        }
+
+        [Fact]
         public void J28_MonitorFillsTheMonthsDeclarationCheck()
         {
             host.Importar("CFDIN", "button1", "nomina33.xml", "nomina40.xml");
