@@ -822,7 +822,50 @@ namespace Microsoft.Office.Interop.Excel
                 i++;
             }
             if (depth != 0) throw Refused(formula);
-            return result.ToString();
+            return Rewrite(result.ToString());
+        }
+
+        private static readonly Regex Call = new Regex(@"(?<![A-Za-z0-9_.$])(XLOOKUP|SLN)\(", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// ClosedXML has no XLOOKUP or SLN, so the call forms the code writes become functions it
+        /// evaluates: XLOOKUP(v, L, R, nf, 0, 1) is INDEX/MATCH with nf for no match; with match
+        /// mode -1, XLOOKUP(v, L, R, nf, -1), no exact match takes the next smaller item (MATCH
+        /// type 1, which reads L as sorted ascending); SLN(cost, salvage, life) is (cost - salvage) / life.
+        /// </summary>
+        private static string Rewrite(string formula)
+        {
+            Match m = Call.Match(formula);
+            while (m.Success && formula.Take(m.Index).Count(c => c == '"') % 2 != 0) m = m.NextMatch();
+            if (!m.Success) return formula;
+            List<string> args = new List<string>();
+            int depth = 0, start = m.Index + m.Length, i = start;
+            bool quoted = false;
+            for (; ; i++)
+            {
+                char ch = formula[i];
+                if (ch == '"') quoted = !quoted;
+                if (quoted) continue;
+                if (ch == '(') depth++;
+                else if (ch == ')' && depth-- == 0 || ch == ',' && depth == 0)
+                {
+                    args.Add(Rewrite(formula.Substring(start, i - start)));
+                    start = i + 1;
+                    if (ch == ')') break;
+                }
+            }
+            string call;
+            if (m.Groups[1].Value.ToUpperInvariant() == "SLN")
+                call = "((" + args[0] + ")-(" + args[1] + "))/(" + args[2] + ")";
+            else
+            {
+                string notFound = args.Count > 3 ? args[3] : "NA()";
+                string exact = "INDEX(" + args[2] + ",MATCH(" + args[0] + "," + args[1] + ",0))";
+                if (args.Count > 4 && args[4].Trim() == "-1")
+                    notFound = "IFERROR(INDEX(" + args[2] + ",MATCH(" + args[0] + "," + args[1] + ",1))," + notFound + ")";
+                call = "IFERROR(" + exact + "," + notFound + ")";
+            }
+            return formula.Substring(0, m.Index) + call + Rewrite(formula.Substring(i + 1));
         }
 
         private static char Next(string text, int i, int step)

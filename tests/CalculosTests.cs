@@ -26,6 +26,7 @@ namespace GARVINEX.Tests
             Assert.Equal(300.5, rnom.Valor("C18"));
             Assert.Equal(2.0, rnom.Valor("B3"));
             Assert.Equal(11.0, rnom.Valor("H3"));
+            Assert.Equal("BERENICE XIMO QUEZADA", rnom.Valor("I5"));
             Assert.Equal(8400.0, rnom.Valor("J5"));
             Assert.Equal(300.5, rnom.Valor("M5"));
             Assert.True(rnom.ProtectContents);

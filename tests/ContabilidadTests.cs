@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using Xunit;
@@ -66,6 +67,23 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
+        public void J10_RcontaShowsTheNameAndDecemberBalanceOfTheAccountsTyped()
+        {
+            host.Ir("XMLC");
+            Usuario.Responder(() => host.Elegir("dropDown9", "XMES"), Libro.Dato("catalogo_2023_12.xml"));
+            host.Ir("XMLB", "A4");
+            Usuario.Responder(() => host.Elegir("dropDown8", "DIC"), Libro.Dato("balanza_2023_12.xml"));
+            host.Elegir("dropDown7", "RES CONTABLE");
+            Excel.Worksheet rconta = host.Activa();
+            rconta.get_Range("A6").Value = "401-01-001";
+            rconta.get_Range("A19").Value = "601-84-001";
+            rconta.get_Range("A20").Value = "999-99-999";
+            Assert.Equal(new object[] { "Ventas nacionales", -30000.0, "Gastos generales", 12000.0, "-", 0.0, -42000.0 },
+                new[] { "B6", "C6", "B19", "C19", "B20", "C20", "C36" }.Select(c => rconta.Valor(c)));
+            rconta.get_Range("A6,A19:A20").ClearContents();
+        }
+
+        [Fact]
         public void J15_CalcularDepFillsTheDepreciationFormulasDownToTheLastAsset()
         {
             Excel.Worksheet afijo = host.Ir("AFIJO", "A5");
@@ -76,15 +94,31 @@ namespace GARVINEX.Tests
             host.Ejercicio("2023");
             try
             {
+                // The asset types (TIPAF: type, id, accounting and tax rate) and the cap for cars (TOPAF).
+                Excel.Worksheet tipaf = host.Hoja("TIPAF"), topaf = host.Hoja("TOPAF");
+                tipaf.get_Range("A2").Value = "COMPUTO";
+                tipaf.get_Range("B2").Value = "3";
+                tipaf.get_Range("C2:D2").Value = "30";
+                topaf.get_Range("A2").Value = "2022";
+                topaf.get_Range("B2").Value = "175000";
                 afijo.get_Range("A5").Value = "EQUIPO DE COMPUTO";
-                afijo.get_Range("C5").Value = new System.DateTime(2022, 3, 15);
-                afijo.get_Range("F5").Value = 30000;
+                afijo.get_Range("B5").Value = "COMPUTO";
+                afijo.get_Range("C5:D5").Value = new System.DateTime(2022, 1, 10);
+                afijo.get_Range("F5").Value = "120000";
+                afijo.get_Range("G5").Value = "N";
                 afijo.get_Range("A6").Value = "AUTOMOVIL";
                 afijo.get_Range("C6").Value = new System.DateTime(2023, 7, 1);
                 afijo.get_Range("F6").Value = 250000;
                 Assert.Equal(new[] { "CALCULO CONCLUIDO SATISFACTORIAMENTE" }, Usuario.Responder(() => host.Pulsar("button5")));
-                Assert.Equal(3.0, afijo.Valor("L5"));
+                Assert.Equal(1.0, afijo.Valor("L5"));
                 Assert.Equal(2022.0, afijo.Valor("M5"));
+                // 30 % a year: 40 months, 120000 / 40 = 3000 a month; 11 whole 30-day months used
+                // by 2022-12-31, 12 in 2023: 36000 for the year, 69000 accumulated. The cap is 175000.
+                Assert.Equal(175000.0, afijo.Valor("H5"));
+                Assert.Equal(new object[] { 40.0, 3000.0, 3000.0, 33000.0, 36000.0, 36000.0, 69000.0 },
+                    new[] { "P5", "AB5", "AC5", "AE5", "AG5", "AH5", "AI5" }.Select(c => afijo.Valor(c)));
+                // No type, so no rate and no life: SLN over 0 months is an error, shown as 0.
+                Assert.Equal(0.0, afijo.Valor("AB6"));
                 Assert.Equal(7.0, afijo.Valor("L6"));
                 Assert.Equal(2023.0, afijo.Valor("M6"));
                 Assert.StartsWith("=", afijo.get_Range("AO6").Formula);
@@ -106,7 +140,14 @@ namespace GARVINEX.Tests
             host.Ejercicio("2023");
             try
             {
+                host.Ir("XMLB", "A4");
+                Usuario.Responder(() => host.Elegir("dropDown8", "ENE"), Libro.Dato("balanza_2023_01.xml"));
+                Usuario.Responder(() => host.Elegir("dropDown8", "FEB"), Libro.Dato("balanza_2023_02.xml"));
+                host.Elegir("dropDown10", "INFLACION");
+                finf.get_Range("A6").Value = "101.01";
                 Assert.Equal(new[] { "CALCULO DEL FACTOR CONCLUIDO SATISFACTORIAMENTE" }, Usuario.Responder(() => boton.PerformClick()));
+                // 101.01 ends January at 1300 and February at 1350: (1300 + 1350) / 12 = 220.83.
+                Assert.Equal(new object[] { 1300.0, 1350.0, 0.0, 220.0 }, new[] { finf.Valor("C6"), finf.Valor("D6"), finf.Valor("E6"), finf.Valor("C40") });
                 Assert.Contains("XMLB!", finf.get_Range("C6").Formula);
                 Assert.Contains("XMLB!", finf.get_Range("N36").Formula);
                 Assert.StartsWith("=", finf.get_Range("C43").Formula);
