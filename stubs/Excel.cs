@@ -616,7 +616,10 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>Typed input: text that reads as a number becomes a number, unless the cell is formatted as text.</summary>
+        /// <summary>
+        /// Typed input: text that reads as a number becomes a number, and a DD/MM/AAAA date a date (as
+        /// in the Spanish Excel the workbook is made for), unless the cell is formatted as text.
+        /// </summary>
         private static void SetCellValue(IXLCell cell, object value)
         {
             if (value == null || value == Type.Missing) { cell.Clear(XLClearOptions.Contents); return; }
@@ -624,9 +627,12 @@ namespace Microsoft.Office.Interop.Excel
             {
                 case string s:
                     double d;
+                    DateTime date;
                     if (cell.Style.NumberFormat.Format != "@" && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)
                         && !double.IsNaN(d) && !double.IsInfinity(d))
                         cell.Value = d;
+                    else if (cell.Style.NumberFormat.Format != "@" && DateTime.TryParseExact(s, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                        cell.Value = date;
                     else
                         cell.Value = s;
                     break;

@@ -120,6 +120,7 @@ namespace ExcelHost
         /// <summary>A grid of the given size over the active sheet (made anew: the grid does not resize reliably).</summary>
         private void NewGrid(int rows, int cols)
         {
+            bool focused = grid != null && grid.ContainsFocus;
             if (grid != null) { Controls.Remove(grid); grid.Dispose(); }
             grid = new DataGridView
             {
@@ -134,12 +135,14 @@ namespace ExcelHost
                 Excel.Range cell = ((Excel.Worksheet)Workbook.Application.ActiveSheet).get_Range(Address(e.RowIndex + 1, e.ColumnIndex + 1));
                 string text = Convert.ToString(e.Value);
                 if (text.StartsWith("=")) cell.Formula = text; else cell.Value = text;
-                RefreshView();
+                // After the edit has ended: a redraw may make the grid anew, which can't happen inside its commit.
+                BeginInvoke((Action)RefreshView);
             };
             grid.CellClick += (s, e) => SelectCurrentCell();
             grid.KeyUp += (s, e) => SelectCurrentCell();
             Controls.Add(grid);
             grid.BringToFront();
+            if (focused) grid.Focus();
         }
 
         /// <summary>The cell the user moved to in the grid becomes the active cell.</summary>

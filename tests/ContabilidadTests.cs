@@ -103,12 +103,12 @@ namespace GARVINEX.Tests
                 topaf.get_Range("B2").Value = "175000";
                 afijo.get_Range("A5").Value = "EQUIPO DE COMPUTO";
                 afijo.get_Range("B5").Value = "COMPUTO";
-                afijo.get_Range("C5:D5").Value = new System.DateTime(2022, 1, 10);
+                afijo.get_Range("C5:D5").Value = "10/01/2022";
                 afijo.get_Range("F5").Value = "120000";
                 afijo.get_Range("G5").Value = "N";
                 afijo.get_Range("A6").Value = "AUTOMOVIL";
-                afijo.get_Range("C6").Value = new System.DateTime(2023, 7, 1);
-                afijo.get_Range("F6").Value = 250000;
+                afijo.get_Range("C6").Value = "01/07/2023";
+                afijo.get_Range("F6").Value = "250000";
                 Assert.Equal(new[] { "CALCULO CONCLUIDO SATISFACTORIAMENTE" }, Usuario.Responder(() => host.Pulsar("button5")));
                 Assert.Equal(1.0, afijo.Valor("L5"));
                 Assert.Equal(2022.0, afijo.Valor("M5"));

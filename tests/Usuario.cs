@@ -55,10 +55,20 @@ namespace GARVINEX.Tests
             return Responder(() => host.Pulsar(boton), "Yes", Libro.Archivos(archivos));
         }
 
-        /// <summary>Types the year of calculation into INICIO!C3 (null empties it).</summary>
+        /// <summary>Types the year of calculation into INICIO!C3 in the window's grid (null empties the cell).</summary>
         public static void Ejercicio(this Host host, string año)
         {
-            host.Hoja("INICIO").get_Range("C3").Value = año;
+            if (año == null) { host.Hoja("INICIO").get_Range("C3").Value = null; return; }
+            Excel.Worksheet activa = host.Activa();
+            host.Ir("INICIO", "C3");
+            DataGridView grid = host.Controls.OfType<DataGridView>().Single();
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = año;
+            // Enter: the edit ends as the grid moves to the cell below.
+            grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex + 1];
+            Application.DoEvents();
+            activa.Activate();
+            host.RefreshView();
         }
 
         /// <summary>Opens a sheet from the ribbon and picks an item of its month combo box; returns the messages shown.</summary>
