@@ -93,7 +93,7 @@ namespace GARVINEX
 					bt.Application.ActiveCell.Offset[0, 10].Value = (fs = ao.nFecha(item));
 					if (bt.Application.ActiveCell.Offset[0, 7].Value != 0)
 					{
-						// If the year that K starts with equals the year in INICIO!C3, characters 6–7 of K (the MM in
+						// If K starts with the year in INICIO!C3 (as a number), characters 6–7 of K (the MM in
 						// yyyy-MM-…) become the month number. Otherwise the cell is left empty.
 						bt.Application.ActiveCell.Offset[0, 8].FormulaLocal = "=SI(D" + dx + "=\"PUE\",SI(INICIO!$C$3=VALOR(IZQUIERDA(K" + dx + ",4)),ENTERO(EXTRAE(K" + dx + ",6,2)),\"\"),0)";
 						bt.Application.ActiveCell.Offset[0, 8].Locked = (fs = false);
