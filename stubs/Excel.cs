@@ -628,10 +628,11 @@ namespace Microsoft.Office.Interop.Excel
                 case string s:
                     double d;
                     DateTime date;
-                    if (cell.Style.NumberFormat.Format != "@" && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)
+                    bool typed = cell.Style.NumberFormat.Format != "@";
+                    if (typed && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)
                         && !double.IsNaN(d) && !double.IsInfinity(d))
                         cell.Value = d;
-                    else if (cell.Style.NumberFormat.Format != "@" && DateTime.TryParseExact(s, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                    else if (typed && DateTime.TryParseExact(s, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
                         cell.Value = date;
                     else
                         cell.Value = s;
@@ -865,11 +866,11 @@ namespace Microsoft.Office.Interop.Excel
                 call = "((" + args[0] + ")-(" + args[1] + "))/(" + args[2] + ")";
             else
             {
+                Func<string, string> lookup = type => "INDEX(" + args[2] + ",MATCH(" + args[0] + "," + args[1] + "," + type + "))";
                 string notFound = args.Count > 3 ? args[3] : "NA()";
-                string exact = "INDEX(" + args[2] + ",MATCH(" + args[0] + "," + args[1] + ",0))";
                 if (args.Count > 4 && args[4].Trim() == "-1")
-                    notFound = "IFERROR(INDEX(" + args[2] + ",MATCH(" + args[0] + "," + args[1] + ",1))," + notFound + ")";
-                call = "IFERROR(" + exact + "," + notFound + ")";
+                    notFound = "IFERROR(" + lookup("1") + "," + notFound + ")";
+                call = "IFERROR(" + lookup("0") + "," + notFound + ")";
             }
             return formula.Substring(0, m.Index) + call + Rewrite(formula.Substring(i + 1));
         }
