@@ -109,13 +109,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"1\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<2\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",1)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<2\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",1)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<2\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"1\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<2\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",1)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<2\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",1)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<2\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             // Row 12 holds zero for months 1 to 11. Only M12 writes formulas there.
@@ -175,13 +175,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"2\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<3\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",2)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<3\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",2)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<3\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"2\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<3\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",2)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<3\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",2)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<3\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             // Still zero, because the year-end figures are written only in M12.
@@ -237,13 +237,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"3\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<4\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",3)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<4\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",3)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<4\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"3\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<4\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",3)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<4\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",3)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<4\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -298,13 +298,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"4\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<5\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",4)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<5\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",4)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<5\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"4\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<5\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",4)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<5\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",4)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<5\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -358,13 +358,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"5\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<6\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",5)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<6\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",5)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<6\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"5\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<6\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",5)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<6\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",5)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<6\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -419,13 +419,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"6\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<7\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",6)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<7\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",6)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<7\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"6\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<7\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",6)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<7\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",6)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<7\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -479,13 +479,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"7\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<8\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",7)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<8\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",7)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<8\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"7\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<8\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",7)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<8\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",7)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<8\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -538,13 +538,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"8\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<9\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",8)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<9\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",8)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<9\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"8\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<9\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",8)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<9\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",8)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<9\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -599,13 +599,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"9\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<10\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",9)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<10\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",9)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<10\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"9\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<10\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",9)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<10\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",9)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<10\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -659,13 +659,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"10\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<11\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",10)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<11\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",10)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<11\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"10\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<11\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",10)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<11\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",10)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<11\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -719,13 +719,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"11\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<12\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",11)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<12\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",11)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<12\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"11\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<12\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",11)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<12\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",11)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<12\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             h24.Range["C12"].Value = 0;
@@ -781,13 +781,13 @@ namespace GARVINEX
             h24.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"12\")";
             h24.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!L5: L49, DYP!B5: B49, \"<13\")";
 
-            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",12)";
-            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!N2:N" + nReg + ",PAGOS!C2:C" + nReg + ",\"<13\")";
+            h24.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",12)";
+            h24.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!P2:P" + nReg + ",PAGOS!I2:I" + nReg + ",\"<13\")";
             h24.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"12\")";
             h24.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(DYP!M5: M49, DYP!B5: B49, \"<13\")";
 
-            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",12)";
-            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!N2:N" + nReg + ",COBROS!C2:C" + nReg + ",\"<13\")";
+            h24.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",12)";
+            h24.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(COBROS!P2:P" + nReg + ",COBROS!I2:I" + nReg + ",\"<13\")";
             h24.Range["F11"].FormulaLocal = "=RET!D17";
 
             // Row 12 takes its figure from ISRA, a sheet this method neither unlocks nor relocks.

@@ -45,7 +45,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J25_J28_IsrmAndMonitorSumTheIsrWithheldOnTheMonthsCobrosAndPagos()
+        public void J25_J28_IsrmAndMonitorSumTheTaxesWithheldOnTheMonthsCobrosAndPagos()
         {
             host.Ejercicio("2023");
             try
@@ -60,6 +60,9 @@ namespace GARVINEX.Tests
                 host.Mes("dropDown12", "MONITOR", "cbMonitor", "5");
                 Assert.Equal(new object[] { 0.0, 200.0, 100.0, 300.0 },
                     new[] { monitor.Valor("C7"), monitor.Valor("D7"), monitor.Valor("C8"), monitor.Valor("D8") });
+                // IVA withheld: 213.33 on the March invoice, 106.67 on the May one.
+                Assert.Equal(new object[] { 0.0, 213.33, 106.67, 320.0 }, new[] { monitor.Valor("C10"),
+                    monitor.Valor("D10"), monitor.Valor("C11"), System.Math.Round((double)monitor.Valor("D11"), 2) });
             }
             finally { host.Ejercicio(null); }
         }
