@@ -64,6 +64,9 @@ namespace GARVINEX
                 // The prefix is bound to the catalogue namespace above. The elements live in that
                 // namespace, so an unprefixed path would match nothing.
                 XmlNodeList xmlNodeList = xmlDocument.DocumentElement.SelectNodes("/catalogocuentas:Catalogo/catalogocuentas:Ctas", xmlNamespaceManager);
+                // The code columns are text, as XMLB's NUM CTA columns are, so "102.01" stays the
+                // text that FINF and RCONTA look up.
+                val.Range["A:B"].NumberFormat = "@";
                 // The cursor moves down before each write, so the first account lands in row 4.
                 // With n accounts, the rows filled are 4 to n+3.
                 val.Range["A3"].Select();

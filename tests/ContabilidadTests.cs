@@ -75,9 +75,9 @@ namespace GARVINEX.Tests
             Usuario.Responder(() => host.Elegir("dropDown8", "DIC"), Libro.Dato("balanza_2023_12.xml"));
             host.Elegir("dropDown7", "RES CONTABLE");
             Excel.Worksheet rconta = host.Activa();
-            rconta.get_Range("A6").Value = "401-01-001";
-            rconta.get_Range("A19").Value = "601-84-001";
-            rconta.get_Range("A20").Value = "999-99-999";
+            rconta.get_Range("A6").Value = "401.01";
+            rconta.get_Range("A19").Value = "601.84";
+            rconta.get_Range("A20").Value = "999.99";
             Assert.Equal(new object[] { "Ventas nacionales", -30000.0, "Gastos generales", 12000.0, "-", 0.0, -42000.0 },
                 new[] { "B6", "C6", "B19", "C19", "B20", "C20", "C36" }.Select(c => rconta.Valor(c)));
             rconta.get_Range("A6,A19:A20").ClearContents();
@@ -140,6 +140,8 @@ namespace GARVINEX.Tests
             host.Ejercicio("2023");
             try
             {
+                host.Ir("XMLC");
+                Usuario.Responder(() => host.Elegir("dropDown9", "XMES"), Libro.Dato("catalogo_2023_01.xml"));
                 host.Ir("XMLB", "A4");
                 Usuario.Responder(() => host.Elegir("dropDown8", "ENE"), Libro.Dato("balanza_2023_01.xml"));
                 Usuario.Responder(() => host.Elegir("dropDown8", "FEB"), Libro.Dato("balanza_2023_02.xml"));
@@ -147,7 +149,8 @@ namespace GARVINEX.Tests
                 finf.get_Range("A6").Value = "101.01";
                 Assert.Equal(new[] { "CALCULO DEL FACTOR CONCLUIDO SATISFACTORIAMENTE" }, Usuario.Responder(() => boton.PerformClick()));
                 // 101.01 ends January at 1300 and February at 1350: (1300 + 1350) / 12 = 220.83.
-                Assert.Equal(new object[] { 1300.0, 1350.0, 0.0, 220.0 }, new[] { finf.Valor("C6"), finf.Valor("D6"), finf.Valor("E6"), finf.Valor("C40") });
+                Assert.Equal(new object[] { "Caja", 1300.0, 1350.0, 0.0, 220.0 },
+                    new[] { "B6", "C6", "D6", "E6", "C40" }.Select(c => finf.Valor(c)));
                 Assert.Contains("XMLB!", finf.get_Range("C6").Formula);
                 Assert.Contains("XMLB!", finf.get_Range("N36").Formula);
                 Assert.StartsWith("=", finf.get_Range("C43").Formula);
