@@ -135,8 +135,9 @@ namespace ExcelHost
                 Excel.Range cell = ((Excel.Worksheet)Workbook.Application.ActiveSheet).get_Range(Address(e.RowIndex + 1, e.ColumnIndex + 1));
                 string text = Convert.ToString(e.Value);
                 if (text.StartsWith("=")) cell.Formula = text; else cell.Value = text;
-                // After the edit has ended: a redraw may make the grid anew, which can't happen inside its commit.
-                BeginInvoke((Action)RefreshView);
+                // After the edit has ended (and Enter has moved the grid on): a redraw may make the grid
+                // anew, which can't happen inside its commit.
+                BeginInvoke((Action)(() => { SelectCurrentCell(); RefreshView(); }));
             };
             grid.CellClick += (s, e) => SelectCurrentCell();
             grid.KeyUp += (s, e) => SelectCurrentCell();
