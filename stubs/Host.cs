@@ -173,8 +173,11 @@ namespace ExcelHost
                     ComboBox combo = new ComboBox { Name = dropDown.Name, DropDownStyle = ComboBoxStyle.DropDownList, Width = 140 };
                     combo.Items.AddRange(dropDown.Items.Select(i => (object)i.Label).ToArray());
                     combo.SelectionChangeCommitted += (s, e) => Run(() => dropDown.Select((string)combo.SelectedItem));
-                    panel.Controls.Add(new Label { Text = dropDown.Label, AutoSize = true });
-                    panel.Controls.Add(combo);
+                    // The label and its list wrap to the next column together.
+                    FlowLayoutPanel pair = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, Margin = Padding.Empty };
+                    pair.Controls.Add(new Label { Text = dropDown.Label, AutoSize = true });
+                    pair.Controls.Add(combo);
+                    panel.Controls.Add(pair);
                     foreach (RibbonButton b in dropDown.Buttons.Where(b => b.Visible))
                         panel.Controls.Add(Button(b.Label, b.Name, () => dropDown.PerformButtonClick(b)));
                 }
@@ -185,6 +188,9 @@ namespace ExcelHost
                     panel.Controls.Add(text);
                 }
             }
+            // Mono sizes a wrapping panel by its first column: widen it to the last column.
+            panel.PerformLayout();
+            panel.MinimumSize = new Size(panel.Controls.Cast<Control>().Max(c => c.Right + c.Margin.Right), 0);
             return box;
         }
 
