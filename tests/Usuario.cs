@@ -119,7 +119,11 @@ namespace GARVINEX.Tests
                         atendidos.Add(form);
                         string respuesta = cola.Count > 0 ? cola.Dequeue() : "Cancel";
                         if (respuesta == "Cancel") { Boton(form, "Cancel").PerformClick(); continue; }
-                        form.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = respuesta;
+                        ComboBox nombre = form.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        // Into the data folder first: the dialog opens on the last folder used, which may be gone.
+                        nombre.Text = Libro.Dato("");
+                        Boton(form, "Open").PerformClick();
+                        nombre.Text = respuesta;
                         Boton(form, "Open").PerformClick();
                     }
                     else if (!(form is Host) && form.Controls.OfType<TextBox>().Any())
