@@ -119,16 +119,14 @@ namespace GARVINEX
             // never reached.
             Range range = Globals.ThisWorkbook.Application.get_Range("H500", Type.Missing).get_End(XlDirection.xlUp);
             range[1].Select();
-            // The upper bound is exclusive, so the last filled row in column H gets no formulas;
-            // if column H is empty from row 5 down, range.Row is 4 or less and the loop writes
-            // nothing.
-            for (int i = 5; i < range.Row; i++)
+            // The loop runs down to the last filled row in column H; if column H is empty from
+            // row 5 down, range.Row is 4 or less and the loop writes nothing.
+            for (int i = 5; i <= range.Row; i++)
             {
-                // The lookup range is fixed at row 15000 rather than built from nReg, so changing
-                // nReg leaves this formula on the old extent; the last argument makes BUSCARX
-                // search from the bottom, returning the name from the latest matching receipt, and
-                // 0 is shown when no receipt matches.
-                sheet.Range["I" + Conversions.ToString(i)].FormulaLocal = "=BUSCARX(H" + Conversions.ToString(i) + ",CFDIN!H2:H15000,CFDIN!I2:I15000,0,-1)";
+                // The lookup range ends at nReg, as the totals do; the arguments ask BUSCARX for
+                // an exact match searched from the bottom, returning the name from the latest
+                // matching receipt, and 0 is shown when no receipt matches.
+                sheet.Range["I" + Conversions.ToString(i)].FormulaLocal = "=BUSCARX(H" + Conversions.ToString(i) + ",CFDIN!H2:H" + Conversions.ToString(nReg) + ",CFDIN!I2:I" + Conversions.ToString(nReg) + ",0,0,-1)";
                 // Each per-employee total keeps only CFDIN rows whose column E equals the period
                 // chosen in RNOM!H3 and whose column H equals this row's key; the $ anchors keep
                 // H3 fixed if the formula is copied, while H<i> follows the row.

@@ -641,9 +641,9 @@ namespace GARVINEX
 				worksheet2.Application.Range["H" + num4].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$P$2:$P" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\")";
 				worksheet2.Application.Range["H" + num4].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
 			}
-			// The summary row only looks at rows 4 to 600. Output rows below 600, which appear
-			// when PAGOS has more than about 597 data rows, are left out of H2 to L2.
-			int num5 = 600;
+			// The summary row looks at rows 4 to 600, or down to the last output row when PAGOS
+			// has more than about 597 data rows.
+			int num5 = Math.Max(600, num);
 			worksheet2.Range["H2"].FormulaLocal = "=\"NUM DE RFC- \" & CONTAR.SI(M4:M" + num5 + ",\"S\")";
 			worksheet2.Range["I2"].FormulaLocal = "=SUMA(I4:I" + num5 + ")";
 			worksheet2.Range["J2"].FormulaLocal = "=SUMA(J4:J" + num5 + ")";
@@ -697,8 +697,8 @@ namespace GARVINEX
 				worksheet2.Application.Range["H" + num4].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$P$2:$P" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\",PAGOS!I2:I" + num + "," + text + ")";
 				worksheet2.Application.Range["H" + num4].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
 			}
-			// The summary formulas match RETXRFCA, so they cover rows 4 to 600 here too.
-			int num5 = 600;
+			// The summary formulas match RETXRFCA, so they cover the same rows here too.
+			int num5 = Math.Max(600, num);
 			worksheet2.Range["H2"].FormulaLocal = "=\"NUM DE RFC- \" & CONTAR.SI(M4:M" + num5 + ",\"S\")";
 			worksheet2.Range["I2"].FormulaLocal = "=SUMA(I4:I" + num5 + ")";
 			worksheet2.Range["J2"].FormulaLocal = "=SUMA(J4:J" + num5 + ")";

@@ -57,8 +57,8 @@ namespace GARVINEX
             // E29 is the balance of E27 less the DYP amount in E28. A negative result is left as
             // it is.
             worksheet.get_Range("E29", System.Reflection.Missing.Value).FormulaLocal = "=E27-E28";
-            worksheet.get_Range("E32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + (nReg) + ",COBROS!$I$2:$I" + (nReg) + ",\"4\"),0)";
-            worksheet.get_Range("E33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + (nReg) + ",PAGOS!$I$2:$I" + (nReg) + ",\"4\"),0)";
+            worksheet.get_Range("E32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + (nReg) + ",COBROS!$I$2:$I" + (nReg) + ",\"4\"),0)";
+            worksheet.get_Range("E33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + (nReg) + ",PAGOS!$I$2:$I" + (nReg) + ",\"4\"),0)";
         }
 		
         /// <summary>
@@ -89,8 +89,8 @@ namespace GARVINEX
             worksheet.get_Range("F27", System.Reflection.Missing.Value).FormulaLocal = "=F22-F23+F24-F25-F26";
             worksheet.get_Range("F28", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,\"5\"),0)";
             worksheet.get_Range("F29", System.Reflection.Missing.Value).FormulaLocal = "=F27-F28";
-            worksheet.get_Range("F32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + (nReg) + ",COBROS!$I$2:$I" + (nReg) + ",\"5\"),0)";
-            worksheet.get_Range("F33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + (nReg) + ",PAGOS!$I$2:$I" + (nReg) + ",\"5\"),0)";
+            worksheet.get_Range("F32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + (nReg) + ",COBROS!$I$2:$I" + (nReg) + ",\"5\"),0)";
+            worksheet.get_Range("F33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + (nReg) + ",PAGOS!$I$2:$I" + (nReg) + ",\"5\"),0)";
         }
 		
         /// <summary>
@@ -121,8 +121,8 @@ namespace GARVINEX
             worksheet.get_Range("G27", System.Reflection.Missing.Value).FormulaLocal = "=G22-G23+G24-G25-G26";
             worksheet.get_Range("G28", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,\"6\"),0)";
             worksheet.get_Range("G29", System.Reflection.Missing.Value).FormulaLocal = "=G27-G28";
-            worksheet.get_Range("G32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + (nReg) + ",COBROS!$I$2:$I" + (nReg) + ",\"6\"),0)";
-            worksheet.get_Range("G33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + (nReg) + ",PAGOS!$I$2:$I" + (nReg) + ",\"6\"),0)";
+            worksheet.get_Range("G32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + (nReg) + ",COBROS!$I$2:$I" + (nReg) + ",\"6\"),0)";
+            worksheet.get_Range("G33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + (nReg) + ",PAGOS!$I$2:$I" + (nReg) + ",\"6\"),0)";
         }
 
     }

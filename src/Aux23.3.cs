@@ -61,8 +61,8 @@ namespace GARVINEX
             // 300 - 120 = 180.
             oHoja.get_Range("H29", System.Reflection.Missing.Value).FormulaLocal = "=H27-H28";
 
-            oHoja.get_Range("H32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",\"7\"),0)";
-            oHoja.get_Range("H33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + nReg.ToString() + ",PAGOS!$I$2:$I" + nReg.ToString() + ",\"7\"),0)";
+            oHoja.get_Range("H32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",\"7\"),0)";
+            oHoja.get_Range("H33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + nReg.ToString() + ",PAGOS!$I$2:$I" + nReg.ToString() + ",\"7\"),0)";
         }
 
         /// <summary>
@@ -101,8 +101,8 @@ namespace GARVINEX
             oHoja.get_Range("I28", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,\"8\"),0)";
             oHoja.get_Range("I29", System.Reflection.Missing.Value).FormulaLocal = "=I27-I28";
 
-            oHoja.get_Range("I32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",\"8\"),0)";
-            oHoja.get_Range("I33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + nReg.ToString() + ",PAGOS!$I$2:$I" + nReg.ToString() + ",\"8\"),0)";
+            oHoja.get_Range("I32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",\"8\"),0)";
+            oHoja.get_Range("I33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + nReg.ToString() + ",PAGOS!$I$2:$I" + nReg.ToString() + ",\"8\"),0)";
         }
 
         /// <summary>
@@ -141,8 +141,8 @@ namespace GARVINEX
             oHoja.get_Range("J28", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,\"9\"),0)";
             oHoja.get_Range("J29", System.Reflection.Missing.Value).FormulaLocal = "=J27-J28";
 
-            oHoja.get_Range("J32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",\"9\"),0)";
-            oHoja.get_Range("J33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + nReg.ToString() + ",PAGOS!$I$2:$I" + nReg.ToString() + ",\"9\"),0)";
+            oHoja.get_Range("J32", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + nReg.ToString() + ",COBROS!$I$2:$I" + nReg.ToString() + ",\"9\"),0)";
+            oHoja.get_Range("J33", System.Reflection.Missing.Value).FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + nReg.ToString() + ",PAGOS!$I$2:$I" + nReg.ToString() + ",\"9\"),0)";
         }
     }
 }

@@ -57,8 +57,8 @@ namespace GARVINEX
             _IAVM.Range["K29"].FormulaLocal = @"=K27-K28";
 
             // Rows 32 and 33 feed no total written in this method.
-            _IAVM.Range["K32"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + nReg + @",COBROS!$I$2:$I" + nReg + @",""10""),0)";
-            _IAVM.Range["K33"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + nReg + @",PAGOS!$I$2:$I" + nReg + @",""10""),0)";
+            _IAVM.Range["K32"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + nReg + @",COBROS!$I$2:$I" + nReg + @",""10""),0)";
+            _IAVM.Range["K33"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + nReg + @",PAGOS!$I$2:$I" + nReg + @",""10""),0)";
         }
         /// <summary>
         /// Same layout as CK10, filtering month "11" into column L; L26 is read by L27 without
@@ -94,8 +94,8 @@ namespace GARVINEX
             _IAVM.Range["L28"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,""11""),0)";
             _IAVM.Range["L29"].FormulaLocal = @"=L27-L28";
 
-            _IAVM.Range["L32"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + nReg + @",COBROS!$I$2:$I" + nReg + @",""11""),0)";
-            _IAVM.Range["L33"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + nReg + @",PAGOS!$I$2:$I" + nReg + @",""11""),0)";
+            _IAVM.Range["L32"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + nReg + @",COBROS!$I$2:$I" + nReg + @",""11""),0)";
+            _IAVM.Range["L33"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + nReg + @",PAGOS!$I$2:$I" + nReg + @",""11""),0)";
         }
         /// <summary>
         /// Same layout as CK10, filtering month "12" into column M; M26 is read by M27 without
@@ -131,8 +131,8 @@ namespace GARVINEX
             _IAVM.Range["M28"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,""12""),0)";
             _IAVM.Range["M29"].FormulaLocal = @"=M27-M28";
 
-            _IAVM.Range["M32"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + nReg + @",COBROS!$I$2:$I" + nReg + @",""12""),0)";
-            _IAVM.Range["M33"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + nReg + @",PAGOS!$I$2:$I" + nReg + @",""12""),0)";
+            _IAVM.Range["M32"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + nReg + @",COBROS!$I$2:$I" + nReg + @",""12""),0)";
+            _IAVM.Range["M33"].FormulaLocal = @"=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + nReg + @",PAGOS!$I$2:$I" + nReg + @",""12""),0)";
         }
     }
 }

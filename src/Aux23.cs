@@ -103,8 +103,8 @@ namespace GARVINEX
             IVAM.Range["C27"].FormulaLocal = "=C22-C23+C24-C25-C26";
             IVAM.Range["C28"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,\"2\"),0)";
             IVAM.Range["C29"].FormulaLocal = "=C27-C28";
-            IVAM.Range["C32"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + this.nReg + ",COBROS!$I$2:$I" + this.nReg + ",\"2\"),0)";
-            IVAM.Range["C33"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + this.nReg + ",PAGOS!$I$2:$I" + this.nReg + ",\"2\"),0)";
+            IVAM.Range["C32"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + this.nReg + ",COBROS!$I$2:$I" + this.nReg + ",\"2\"),0)";
+            IVAM.Range["C33"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + this.nReg + ",PAGOS!$I$2:$I" + this.nReg + ",\"2\"),0)";
         }
         public void CD3()
         {
@@ -137,8 +137,8 @@ namespace GARVINEX
             IVAM.Range["D27"].FormulaLocal = "=D22-D23+D24-D25-D26";
             IVAM.Range["D28"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!L4:L49,DYP!B4:B49,\"3\"),0)";
             IVAM.Range["D29"].FormulaLocal = "=D27-D28";
-            IVAM.Range["D32"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$H$2:$H" + this.nReg + ",COBROS!$I$2:$I" + this.nReg + ",\"3\"),0)";
-            IVAM.Range["D33"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$H$2:$H" + this.nReg + ",PAGOS!$I$2:$I" + this.nReg + ",\"3\"),0)";
+            IVAM.Range["D32"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(COBROS!$X$2:$X" + this.nReg + ",COBROS!$I$2:$I" + this.nReg + ",\"3\"),0)";
+            IVAM.Range["D33"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(PAGOS!$X$2:$X" + this.nReg + ",PAGOS!$I$2:$I" + this.nReg + ",\"3\"),0)";
         }
     }
 }

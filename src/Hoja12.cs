@@ -64,11 +64,11 @@ namespace GARVINEX {
             this.Range["A38"].Value = "RESULTADO CONTABLE NETO DEL EJERCICIO";
 
             //Forzar alineamientos de datos
-            this.Range["A2,A3,A6:A15,A19:A33,A36:A38"].HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignLeft;
+            this.Range["A2,A3,A6:A15,A19:A33,A36:A38"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
             // The header rows 5 and 18 are centred across A to O, matching the thousands format
             // applied to C6:O16.
-            this.Range["A5:O5,A18:O18"].HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
-            this.Range["B16,B34"].HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignRight;
+            this.Range["A5:O5,A18:O18"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+            this.Range["B16,B34"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
 
             // Formato de Ancho de columnas
             this.Range["A:A"].ColumnWidth = 16;

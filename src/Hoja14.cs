@@ -129,11 +129,11 @@ namespace GARVINEX {
 
             //Alineación
             Range["AE2:AF2,AM2:AN2"].MergeCells = true;
-            Range["AE2:AF2,AM2:AN2"].VerticalAlignment = Office.XlHAlign.xlHAlignCenter;
+            Range["AE2:AF2,AM2:AN2"].VerticalAlignment = Excel.XlHAlign.xlHAlignCenter;
 
-            Range["A2,A3"].HorizontalAlignment = Office.XlHAlign.xlHAlignLeft;    
-            Range["E3"].HorizontalAlignment = Office.XlHAlign.xlHAlignRight;
-            Range["AE2,AM2,A4:AO4,C3,D3,Y2,Z2,G:G,AM:AM"].HorizontalAlignment = Office.XlHAlign.xlHAlignCenter;
+            Range["A2,A3"].HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;    
+            Range["E3"].HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
+            Range["AE2,AM2,A4:AO4,C3,D3,Y2,Z2,G:G,AM:AM"].HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
 
             //Ancho
             Range["A:B"].ColumnWidth = 24;

@@ -89,9 +89,9 @@ namespace GARVINEX
             #endregion formulas
 
             #region alignment
-            this.Range["A2:A3"].HorizontalAlignment = Office.XlHAlign.xlHAlignLeft;
-            this.Range["A4:M4,B2,B3,A25"].HorizontalAlignment = Office.XlHAlign.xlHAlignCenter;
-            this.Range["B5:M23,A26:A28"].HorizontalAlignment = Office.XlHAlign.xlHAlignRight;
+            this.Range["A2:A3"].HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
+            this.Range["A4:M4,B2,B3,A25"].HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+            this.Range["B5:M23,A26:A28"].HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
             #endregion alignment
 
             Excel.Range tabla = this.Range["A1:M24"];

@@ -319,8 +319,8 @@ namespace GARVINEX
             this.Range["A1:C1,A31:C31"].MergeCells = true;
 
             //--ALINEAR
-            this.Range["A1,R1,A31,B3:N3,P3:R3,AA2:AF2"].HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
-            this.Range["A2:A3:A29,A32:A33"].HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignLeft;
+            this.Range["A1,R1,A31,B3:N3,P3:R3,AA2:AF2"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+            this.Range["A2:A3:A29,A32:A33"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
 
             //--AJUSTAR CELDAS
             this.Range["A:A,AC:AC"].ColumnWidth = 34;

@@ -144,7 +144,7 @@ namespace GARVINEX {
             // The area list covers only the heading cells. Row 1 stops at BG because each block's
             // fifth column has no row 1 heading. Row 3 runs to BH, the last S FINAL cell. Adding a
             // block means widening both areas and the column list below.
-            this.Range["A1:BG1,A3:BH3", missing].HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
+            this.Range["A1:BG1,A3:BH3", missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
             // The gray fill and the white font are set as a pair so the headings stay readable.
             // Changing one without the other can leave white text on a light background.
             this.Range["A1:BG1,A3:BH3", missing].Interior.Color = Microsoft.Office.Interop.Excel.XlRgbColor.rgbGray;

@@ -836,9 +836,9 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// ClosedXML has no XLOOKUP or SLN, so the call forms the code writes become functions it
-        /// evaluates: XLOOKUP(v, L, R, nf, 0, 1) is INDEX/MATCH with nf for no match; with match
-        /// mode -1, XLOOKUP(v, L, R, nf, -1), no exact match takes the next smaller item (MATCH
-        /// type 1, which reads L as sorted ascending); SLN(cost, salvage, life) is (cost - salvage) / life.
+        /// evaluates: XLOOKUP(v, L, R, nf, 0, 1) is INDEX/MATCH with nf for no match; with search
+        /// mode -1, XLOOKUP(v, L, R, nf, 0, -1), MATCH(2, 1/(L=v), 1) finds the last match;
+        /// SLN(cost, salvage, life) is (cost - salvage) / life.
         /// </summary>
         private static string Rewrite(string formula)
         {
@@ -866,11 +866,9 @@ namespace Microsoft.Office.Interop.Excel
                 call = "((" + args[0] + ")-(" + args[1] + "))/(" + args[2] + ")";
             else
             {
-                Func<string, string> lookup = type => "INDEX(" + args[2] + ",MATCH(" + args[0] + "," + args[1] + "," + type + "))";
-                string notFound = args.Count > 3 ? args[3] : "NA()";
-                if (args.Count > 4 && args[4].Trim() == "-1")
-                    notFound = "IFERROR(" + lookup("1") + "," + notFound + ")";
-                call = "IFERROR(" + lookup("0") + "," + notFound + ")";
+                bool last = args.Count > 5 && args[5].Trim() == "-1";
+                string match = last ? "2,1/(" + args[1] + "=" + args[0] + "),1" : args[0] + "," + args[1] + ",0";
+                call = "IFERROR(INDEX(" + args[2] + ",MATCH(" + match + "))," + (args.Count > 3 ? args[3] : "NA()") + ")";
             }
             return formula.Substring(0, m.Index) + call + Rewrite(formula.Substring(i + 1));
         }

@@ -162,6 +162,5 @@ namespace Microsoft.Office.Interop.Word
 
 namespace Microsoft.Office.Core
 {
-    public enum XlHAlign { xlHAlignCenter = -4108, xlHAlignLeft = -4131, xlHAlignRight = -4152 }
     public enum RibbonControlSize { RibbonControlSizeRegular = 0, RibbonControlSizeLarge = 1 }
 }

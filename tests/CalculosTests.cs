@@ -17,7 +17,8 @@ namespace GARVINEX.Tests
             host.Importar("CFDIN", "button1", "nomina33.xml", "nomina40.xml");
             Excel.Worksheet rnom = host.Hoja("RNOM");
             rnom.get_Range("H5").Value = "XIQB891116QE4";
-            rnom.get_Range("H6").Value = "FIN";
+            rnom.get_Range("H6").Value = "ZAZA800101AB1";
+            rnom.get_Range("H7").Value = "XIQB891116QE4";
 
             host.Mes("dropDown13", "NOMINAS", "cbNOM", "11");
             Assert.Equal(8000.0, rnom.Valor("C5"));
@@ -29,6 +30,9 @@ namespace GARVINEX.Tests
             Assert.Equal("BERENICE XIMO QUEZADA", rnom.Valor("I5"));
             Assert.Equal(8400.0, rnom.Valor("J5"));
             Assert.Equal(300.5, rnom.Valor("M5"));
+            // An RFC with no receipt has no name (not the next smaller RFC's); the last RFC listed gets its row too.
+            Assert.Equal(0.0, rnom.Valor("I6"));
+            Assert.Equal(new object[] { "BERENICE XIMO QUEZADA", 8400.0 }, new[] { rnom.Valor("I7"), rnom.Valor("J7") });
             Assert.True(rnom.ProtectContents);
 
             // December writes a rate into F26; every other month puts 0 back.
@@ -44,7 +48,7 @@ namespace GARVINEX.Tests
             host.Mes("dropDown13", "NOMINAS", "cbNOM", "0");
             Assert.Null(rnom.Valor("C5"));
             Assert.Null(rnom.Valor("J5"));
-            rnom.get_Range("H5:H6").ClearContents();
+            rnom.get_Range("H5:H7").ClearContents();
         }
 
         [Fact]
@@ -94,6 +98,18 @@ namespace GARVINEX.Tests
                     new[] { ivam.Valor("D5"), ivam.Valor("D12"), ivam.Valor("D22"), ivam.Valor("D23") });
             }
             finally { host.Ejercicio(null); }
+        }
+
+        [Fact]
+        public void J26_IvamBankDepositsOfTheMonthAreInPesos()
+        {
+            // A PPD invoice in USD at 17.50: the user types what was paid (1000) and the month (2).
+            host.Importar("COBROS", "button6", "cfdi40_usd.xml");
+            Excel.Worksheet cobros = host.Hoja("COBROS");
+            cobros.get_Range("H2").Value = "1000";
+            cobros.get_Range("I2").Value = "2";
+            host.Mes("dropDown14", "MENSUAL", "cbIvam", "2");
+            Assert.Equal(17500.0, host.Hoja("IVAM").Valor("C32"));
         }
 
         [Fact]
