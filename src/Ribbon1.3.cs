@@ -140,7 +140,7 @@ namespace GARVINEX
                         ha.Range["AI5:AI" + er].FormulaLocal = "=AE5+AG5";
                         ha.Range["AJ5:AJ" + er].FormulaLocal = "=AF5+AH5";
                         ha.Range["AK5:AK" + er].FormulaLocal = "=Z5*AB5";
-                        ha.Range["AL5:AL" + er].FormulaLocal = "=SI(Y($H5>=\"1\",AA5*AC5>$H5),0,$AA5*$AC5)";
+                        ha.Range["AL5:AL" + er].FormulaLocal = "=SI(Y($H5>=1,AA5*AC5>$H5),0,$AA5*$AC5)";
                         // Middle month of the Y5 months. For example, Y5 = 12 gives 7.
                         ha.Range["AM5:AM" + er].FormulaLocal = "=SI($Y5=0,0,TRUNCAR((Y5/2)+1))";
                         // INPC column 1 holds the year, so month m sits at column m+1. The ratio

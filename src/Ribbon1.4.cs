@@ -168,6 +168,8 @@ namespace GARVINEX
                 {
                     return;
                 }
+                // The import keeps these sheets protected, and a protected sheet refuses the sort.
+                SHEET.Unprotect(4954);
 
                 if (sel == "FOLIO")
                 {
@@ -199,6 +201,7 @@ namespace GARVINEX
                     SHEET.Sort.SortFields.Add(SHEET.Range["K:K"], Excel.XlSortOn.xlSortOnValues, Excel.XlSortOrder.xlAscending);
                     SHEET.Sort.Apply();
                 }
+                SHEET.Protect(4954);
 
 
             }

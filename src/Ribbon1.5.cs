@@ -93,14 +93,14 @@ namespace GARVINEX
                                     // Only the four row 2 cells are cleared. Account rows already
                                     // in A4 downward from an earlier import keep their values.
                                     xmlbxml.Application.Range["A2:D2"].ClearContents(); //borra la ruta del archivo
-                                    return;
+                                    break;
                                 }
                             
 
-                                // Nothing clears rows 4 and below before writing. If the block
-                                // already holds more accounts than this file has, the extra older
-                                // rows stay below the new ones. Screen updating is off only for
-                                // the cell-by-cell writes.
+                                // The block's rows 4 and below are cleared before writing, so
+                                // no older account stays below the new ones. Screen updating is
+                                // off only for the cell-by-cell writes.
+                                xmlbxml.Range["A4:E5000"].ClearContents(); //borra datos
                                 xmlbxml.Application.ScreenUpdating = false;
                                 System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                                 // With no resolver, Load does not fetch external DTDs or entities
@@ -219,10 +219,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["F2:I2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["F4:J5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -313,10 +314,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["K2:N2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["K4:O5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -406,10 +408,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["P2:S2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["P4:T5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -499,10 +502,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["U2:X2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["U4:Y5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -593,10 +597,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["Z2:AC2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["Z4:AD5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -686,10 +691,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["AE2:AH2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["AE4:AI5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -779,10 +785,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["AJ2:AM2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["AJ4:AN5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -871,10 +878,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["AO2:AR2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["AO4:AS5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -964,10 +972,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["AT2:AW2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["AT4:AX5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -1058,10 +1067,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["AY2:BB2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["AY4:BC5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;
@@ -1152,10 +1162,11 @@ namespace GARVINEX
                             {
                                 System.Windows.Forms.MessageBox.Show("EL ARCHIVO SELECCIONADO NO COINCIDE CON EL MES", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 xmlbxml.Application.Range["BD2:BG2"].ClearContents(); //borra la ruta del archivo
-                                return;
+                                break;
                             }
 
 
+                            xmlbxml.Range["BD4:BH5000"].ClearContents(); //borra datos
                             xmlbxml.Application.ScreenUpdating = false;
                             System.Xml.XmlDocument documentoXML = new System.Xml.XmlDocument(); //Creamos un documento XML donde estara cargado el archivo
                             documentoXML.XmlResolver = null;

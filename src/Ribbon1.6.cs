@@ -39,8 +39,8 @@ namespace GARVINEX
                 {
                     return;
                 }
-                // The sheet stays unprotected from here until the Protect call at the end of the
-                // handler.
+                // The sheet stays unprotected from here until the refusal below or the Protect call
+                // at the end of the handler.
                 val.Unprotect(4954);
                 string fileName = openFileDialog.FileName;
                 val.Range["A2"].Value = fileName;
@@ -54,6 +54,15 @@ namespace GARVINEX
                     ncat.NCanio(value);
                 val.Application.Range["D2"].Value =
                     ncat.NCmes(value);
+                // The readers give "0" for a file that is not a readable catalogue; it is refused
+                // before anything else is written.
+                if (ncat.NCrfc(value) == "0")
+                {
+                    MessageBox.Show("EL ARCHIVO SELECCIONADO NO ES UN CATALOGO DE CUENTAS", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    val.Range["A2:D2"].ClearContents();
+                    val.Protect(4954);
+                    return;
+                }
                 // Each loop below selects a cell for every node. Screen updating stays off until
                 // all five columns are written and is turned back on after the last loop.
                 val.Application.ScreenUpdating = false;

@@ -99,6 +99,8 @@ namespace GARVINEX
             {
                 return;
             }
+            // A protected sheet refuses to show or hide its controls; IVAM is protected again at the end.
+            IVAMF.Unprotect(4954);
 
             if (vidal == "MENSUAL")
             {
@@ -115,7 +117,7 @@ namespace GARVINEX
             if (vidal == "OP SIN CFDI")
             {
                 // This is the same IVAM sheet as IVAMF. A ScrollArea stays on the sheet until
-                // another option replaces it, and the DIOT branch does not set one.
+                // another option replaces it, and the DIOT branch clears it.
                 Globals.ThisWorkbook.Sheets["IVAM"].ScrollArea = "AA1:AM41";
                 IVAMF.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                 Excel.OLEObjects oLEObjects = IVAMF.OLEObjects();
@@ -132,14 +134,17 @@ namespace GARVINEX
                 Excel.Worksheet RET = Globals.ThisWorkbook.Application.Sheets["RET"];
                 Excel.OLEObjects oleObjects = RET.OLEObjects();
                 RET.Visible = Excel.XlSheetVisibility.xlSheetVisible;
+                RET.Unprotect(4954);
                 RET.Activate();
                 oleObjects.Visible = true;
                 RET.Range["A2"].Activate();
+                RET.Protect(4954);
             }
 
 
             if (vidal == "DIOT")
             {
+                IVAMF.ScrollArea = "";
                 IVAMF.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                 IVAMF.Activate();
                 IVAMF.Range["BB1"].Activate();
@@ -214,6 +219,7 @@ namespace GARVINEX
                     else
                         {
                             MessageBox.Show("OPCION CANCELADA POR EL USUARIO", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            shetActivo.Protect(4954);
                             return;
                         }
                     }
@@ -238,6 +244,7 @@ namespace GARVINEX
                         else
                         {
                             MessageBox.Show("OPCION CANCELADA POR EL USUARIO", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            shetActivo.Protect(4954);
                             return;
                         }
 
@@ -259,6 +266,7 @@ namespace GARVINEX
                         else
                         {
                             MessageBox.Show("OPCION CANCELADA POR EL USUARIO", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            shetActivo.Protect(4954);
                             return;
                         }
                 }
@@ -279,12 +287,14 @@ namespace GARVINEX
                         else
                         {
                             MessageBox.Show("OPCION CANCELADA POR EL USUARIO", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            shetActivo.Protect(4954);
                             return;
                         }
                 }
 
                     if (seleccion == "SELECT")
                     {
+                        shetActivo.Protect(4954);
                         return;
                     }
 

@@ -159,6 +159,7 @@ namespace GARVINEX.Tests
             Assert.Equal("AA1:AM41", host.Hoja("IVAM").ScrollArea);
             host.Elegir("dropDown14", "DIOT");
             Abierta("IVAM", "BB1");
+            Assert.Equal("", host.Hoja("IVAM").ScrollArea);
             host.Elegir("dropDown14", "RETENCIONES");
             Abierta("RET", "A2");
         }

@@ -26,6 +26,11 @@ namespace GARVINEX.Tests
             Assert.Equal(-2500.0, xmlb.Valor("E5"));
             Assert.Equal("601.84", xmlb.Valor("A6"));
             Assert.True(xmlb.ProtectContents);
+            // A second January file with fewer accounts replaces the first one's rows.
+            Usuario.Responder(() => host.Elegir("dropDown8", "ENE"), Libro.Dato("balanza_2023_01_corta.xml"));
+            Assert.Equal(1400.0, xmlb.Valor("E4"));
+            Assert.Null(xmlb.Valor("A6"));
+            Assert.Null(xmlb.Valor("E6"));
 
             Usuario.Responder(() => host.Elegir("dropDown8", "FEB"), Libro.Dato("balanza_2023_02.xml"));
             Assert.Equal(2.0, xmlb.Valor("I2"));
@@ -36,6 +41,7 @@ namespace GARVINEX.Tests
             Assert.Null(xmlb.Valor("K2"));
             Assert.Null(xmlb.Valor("N2"));
             Assert.Null(xmlb.Valor("K4"));
+            Assert.True(xmlb.ProtectContents);
 
             Usuario.Responder(() => host.Elegir("dropDown8", "ELIMINAR"), "2");
             Assert.Null(xmlb.Valor("F2"));
@@ -64,6 +70,12 @@ namespace GARVINEX.Tests
             host.Elegir("dropDown9", "ELIMINAR");
             Assert.Null(xmlc.Valor("B2"));
             Assert.Null(xmlc.Valor("C4"));
+
+            Assert.Equal(new[] { "EL ARCHIVO SELECCIONADO NO ES UN CATALOGO DE CUENTAS" },
+                Usuario.Responder(() => host.Elegir("dropDown9", "XMES"), Libro.Dato("catalogo_cortado.xml")));
+            Assert.Null(xmlc.Valor("A2"));
+            Assert.True(xmlc.ProtectContents);
+            Assert.True(host.App().ScreenUpdating);
         }
 
         [Fact]
@@ -109,6 +121,14 @@ namespace GARVINEX.Tests
                 afijo.get_Range("A6").Value = "AUTOMOVIL";
                 afijo.get_Range("C6").Value = "01/07/2023";
                 afijo.get_Range("F6").Value = "250000";
+                // A 2021 asset with a 10000 cap: 4 months left of 3000 exceed it.
+                topaf.get_Range("A3").Value = "2021";
+                topaf.get_Range("B3").Value = "10000";
+                afijo.get_Range("A7").Value = "SERVIDOR";
+                afijo.get_Range("B7").Value = "COMPUTO";
+                afijo.get_Range("C7:D7").Value = "10/01/2021";
+                afijo.get_Range("F7").Value = "120000";
+                afijo.get_Range("G7").Value = "N";
                 Assert.Equal(new[] { "CALCULO CONCLUIDO SATISFACTORIAMENTE" }, Usuario.Responder(() => host.Pulsar("button5")));
                 Assert.Equal(1.0, afijo.Valor("L5"));
                 Assert.Equal(2022.0, afijo.Valor("M5"));
@@ -122,7 +142,8 @@ namespace GARVINEX.Tests
                 Assert.Equal(7.0, afijo.Valor("L6"));
                 Assert.Equal(2023.0, afijo.Valor("M6"));
                 Assert.StartsWith("=", afijo.get_Range("AO6").Formula);
-                Assert.Equal("", afijo.get_Range("H7").Formula);
+                Assert.Equal(new object[] { 51000.0, 10000.0, 0.0 }, new[] { "AL5", "H7", "AL7" }.Select(c => afijo.Valor(c)));
+                Assert.Equal("", afijo.get_Range("H8").Formula);
                 Assert.True(afijo.ProtectContents);
             }
             finally { host.Ejercicio(null); }
