@@ -54,9 +54,9 @@ namespace GARVINEX
                     ncat.NCanio(value);
                 val.Application.Range["D2"].Value =
                     ncat.NCmes(value);
-                // The readers give "0" for a file that is not a readable catalogue; it is refused
-                // before anything else is written.
-                if (ncat.NCrfc(value) == "0")
+                // The readers give "0" for a file that is not a readable catalogue, read back from
+                // B2; the file is refused before anything else is written.
+                if (Convert.ToString(val.Range["B2"].Value) == "0")
                 {
                     MessageBox.Show("EL ARCHIVO SELECCIONADO NO ES UN CATALOGO DE CUENTAS", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     val.Range["A2:D2"].ClearContents();
