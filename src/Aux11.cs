@@ -1,7 +1,4 @@
-using System;
-using Microsoft.Office.Interop.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-using System.Windows.Forms;
 
 namespace GARVINEX
 {

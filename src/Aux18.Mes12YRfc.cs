@@ -1,15 +1,6 @@
-using GARVINEX;
 using System;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
-using System.Xml.Linq;
-using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools;
 using Microsoft.VisualBasic.CompilerServices;
-using Excel = Microsoft.Office.Interop.Excel;
-using Process = System.Diagnostics.Process;
 
 namespace GARVINEX
 {

@@ -1,6 +1,4 @@
-using System.Windows.Forms; 
 using Excel = Microsoft.Office.Interop.Excel; 
-using Microsoft.Office.Interop.Excel; 
 
 namespace GARVINEX
 {

@@ -1,8 +1,6 @@
 namespace GARVINEX
 {
     using System;
-    using Microsoft.Office.Core;
-    using Microsoft.Office.Tools.Excel;
     using Excel = Microsoft.Office.Interop.Excel;
 
     internal partial class Aux18

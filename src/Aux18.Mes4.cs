@@ -1,9 +1,6 @@
-using System;
 using System.Reflection;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools.Excel;
-using Microsoft.VisualBasic;
 
 namespace GARVINEX
 {

@@ -1,10 +1,4 @@
-using System;
-using System.Xml.Linq;
-using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
-using Microsoft.Office.Tools.Excel;
-using Microsoft.Office.Interop.Excel;
 
 namespace GARVINEX
 {

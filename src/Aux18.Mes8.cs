@@ -1,16 +1,7 @@
 namespace GARVINEX
 {
     using System;
-    using System.Windows.Forms;
-    using System.Drawing.Imaging;
-    using System.Reflection;
-    using System.Resources;
-
-
-    using Microsoft.VisualStudio.Tools.Applications.Runtime;
-    using Microsoft.Office.Tools.Excel;
     using Excel = Microsoft.Office.Interop.Excel;
-    using System.Xml.Serialization;
 
     internal partial class Aux18
     {

@@ -1,10 +1,5 @@
-using System;
-using System.Windows.Forms;
-using System.Xml.Linq;
 using Microsoft.Office.Interop.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-using Word = Microsoft.Office.Interop.Word;
-using Office = Microsoft.Office.Core;
 
 namespace GARVINEX
 {

@@ -1,4 +1,3 @@
-using System;
 using Microsoft.Office.Interop.Excel;
 
 namespace GARVINEX

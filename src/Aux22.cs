@@ -1,5 +1,3 @@
-using Microsoft.Office.Tools.Excel;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using System;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;

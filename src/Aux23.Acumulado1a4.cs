@@ -1,9 +1,4 @@
-using Microsoft.Office.Tools.Ribbon;
-using System;
-
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
-using System.Windows.Forms;
 
 namespace GARVINEX {
     partial class Aux23 {

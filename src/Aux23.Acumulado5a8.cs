@@ -1,5 +1,3 @@
-using System;
-
 namespace GARVINEX
 {
     partial class Aux23

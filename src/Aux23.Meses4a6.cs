@@ -1,5 +1,4 @@
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools.Excel;
 
 namespace GARVINEX
 {

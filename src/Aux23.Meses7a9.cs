@@ -1,9 +1,3 @@
-using System.IO.Ports;
-using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
-
-
 namespace GARVINEX
 {
     partial class Aux23

@@ -1,13 +1,4 @@
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
-using Office = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
-
-using System;
-using System.Windows.Forms;
-using System.Xml.Linq;
-
-using VBFac = Microsoft.VisualBasic.Interaction;
-using WinIO = System.IO;
 
 namespace GARVINEX
 {

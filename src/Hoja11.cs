@@ -1,12 +1,7 @@
 namespace GARVINEX {
     using System;
-    using System.Reflection;
-    using System.Diagnostics;
     using System.Windows.Forms;
     using Excel = Microsoft.Office.Interop.Excel;
-    using Office = Microsoft.Office.Core;
-    using Microsoft.Office.Tools.Excel;
-    
     
     [global::Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(11)]
     [global::System.Security.Permissions.PermissionSetAttribute(global::System.Security.Permissions.SecurityAction.Demand, Name="FullTrust")]

@@ -1,16 +1,6 @@
 namespace GARVINEX {
-    using System;
-    using System.Diagnostics;
-    using System.Drawing;
-    using System.Runtime.CompilerServices;
-    using System.Windows.Forms;
-    using Microsoft.Office.Interop.Excel;
-    using Microsoft.Office.Tools.Excel;
     using Excel = Microsoft.Office.Interop.Excel;
-    using Office = Microsoft.Office.Core;
-    using Word = Microsoft.Office.Interop.Word;
     
-
     [Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(14)]
     [global::System.Security.Permissions.PermissionSetAttribute(global::System.Security.Permissions.SecurityAction.Demand, Name="FullTrust")]
     public sealed partial class Hoja14 : Microsoft.Office.Tools.Excel.WorksheetBase {

@@ -6,7 +6,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Security.Permissions;
-using System.Windows.Forms;
 
 namespace GARVINEX
 {

@@ -1,16 +1,8 @@
 using System;
-using System.Windows.Forms;
-using Microsoft.CSharp.RuntimeBinder;
-using Microsoft.Office.Core;
-using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools.Excel;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using System.CodeDom.Compiler;
-using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using System.ComponentModel;
-using Microsoft.Office.Tools.Excel.Controls;
 using System.Security.Permissions;
 
 namespace GARVINEX

@@ -1,11 +1,6 @@
 using System;
-using System.Drawing;
-using System.Windows.Forms;
 
-using Microsoft.Office.Tools.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
 
 namespace GARVINEX
 {

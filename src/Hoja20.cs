@@ -1,7 +1,3 @@
-using System;
-using System.Windows.Forms;
-using Microsoft.Office.Tools.Excel;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace GARVINEX

@@ -1,11 +1,7 @@
 using Excel = Microsoft.Office.Interop.Excel;
 using System;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using System.Windows.Forms;
-using System.Drawing;
-using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
-using System.Runtime.Remoting.Contexts;
 
 namespace GARVINEX
 {

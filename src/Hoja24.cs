@@ -1,6 +1,3 @@
-using System;
-using System.Windows.Forms;
-using Microsoft.Office.Tools.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace GARVINEX

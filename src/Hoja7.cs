@@ -1,13 +1,4 @@
 namespace GARVINEX {
-    using System;
-    using System.Windows.Forms;
-    using Microsoft.Office.Tools.Excel;
-    using Microsoft.Office.Interop.Excel;
-    using Microsoft.Office.Core;
-    using Office = Microsoft.Office.Core;
-    
-
-    
     public partial class Hoja7 {
         
         /// <summary>

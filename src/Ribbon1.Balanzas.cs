@@ -1,11 +1,7 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
-using Office = Microsoft.Office.Core;
 using Microsoft.Office.Tools.Ribbon;
 using Excel = Microsoft.Office.Interop.Excel;
-using System.Windows;
-using System.Runtime.CompilerServices;
 using System.Xml;
 using Form = System.Windows.Forms;
 

@@ -1,8 +1,5 @@
 using System;
-using System.Drawing;
-using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools.Excel;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
 

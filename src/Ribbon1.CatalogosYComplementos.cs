@@ -1,7 +1,6 @@
 namespace GARVINEX
 {
     using System;
-    using System.Data;
     using System.Windows.Forms;
     using System.Xml;
     using Microsoft.Office.Interop.Excel;

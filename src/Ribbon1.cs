@@ -1,9 +1,4 @@
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Ribbon;
-using System.Security.Cryptography;
-using System.Windows.Forms;
-
-
 
 namespace GARVINEX
 {

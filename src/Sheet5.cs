@@ -1,9 +1,3 @@
-using System;
-using System.Windows.Forms;
-using Microsoft.Office.Tools.Excel;
-using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
-
 namespace GARVINEX
 {
     public partial class Sheet5

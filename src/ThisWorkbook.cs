@@ -1,8 +1,4 @@
-using System;
-using System.Windows.Forms;
-using Microsoft.Office.Tools.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-using Office = Microsoft.Office.Core;
 
 namespace GARVINEX
 {

@@ -154,12 +154,6 @@ namespace Microsoft.Office.Tools.Excel.Controls
     }
 }
 
-namespace Microsoft.Office.Interop.Word
-{
-    /// <summary>Word is named only in using lines; a namespace needs a type to exist in an assembly.</summary>
-    internal static class NamespacePlaceholder { }
-}
-
 namespace Microsoft.Office.Core
 {
     public enum RibbonControlSize { RibbonControlSizeRegular = 0, RibbonControlSizeLarge = 1 }
