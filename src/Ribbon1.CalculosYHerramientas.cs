@@ -14,14 +14,14 @@ namespace GARVINEX
         /// </summary>
         private void dropDown13_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
-            string deci = dropDown13.SelectedItem.Label;
+            string seleccion = dropDown13.SelectedItem.Label;
 
-            if (deci == "SELECT")
+            if (seleccion == "SELECT")
             {
                 return;
             }
 
-            if (deci == "MENSUAL")
+            if (seleccion == "MENSUAL")
             {
                 Excel.Worksheet ISRM = Globals.ThisWorkbook.Application.Sheets["ISRM"];
                 Excel.OLEObjects oleObjectsIsrm = ISRM.OLEObjects();
@@ -37,7 +37,7 @@ namespace GARVINEX
                 ISRM.Protect(4954, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
 
-            if (deci == "ANUAL")
+            if (seleccion == "ANUAL")
             {
                 Excel.Worksheet ISRA = Globals.ThisWorkbook.Application.Sheets["ISRA"];
                 ISRA.Visible = Excel.XlSheetVisibility.xlSheetVisible;
@@ -47,7 +47,7 @@ namespace GARVINEX
                 ISRA.Protect(4954, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
 
-            if (deci == "CONCILIACION")
+            if (seleccion == "CONCILIACION")
             {
                 Excel.Worksheet ISRC = Globals.ThisWorkbook.Application.Sheets["ISRC"];
                 ISRC.Visible = Excel.XlSheetVisibility.xlSheetVisible;
@@ -57,7 +57,7 @@ namespace GARVINEX
                 ISRC.Protect(4954, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
 
-            if (deci == "RETENCIONES")
+            if (seleccion == "RETENCIONES")
             {
                 Excel.Worksheet RET = Globals.ThisWorkbook.Application.Sheets["RET"];
                 Excel.OLEObjects oleObjects = RET.OLEObjects();
@@ -69,7 +69,7 @@ namespace GARVINEX
                 RET.Protect(4954, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
 
-            if (deci == "NOMINAS")
+            if (seleccion == "NOMINAS")
             {
                 Excel.Worksheet RNOM = Globals.ThisWorkbook.Application.Sheets["RNOM"];
                 Excel.OLEObjects oLEObjects = RNOM.OLEObjects();
@@ -90,16 +90,16 @@ namespace GARVINEX
         private void dropDown14_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
         Excel.Worksheet IVAMF = Globals.ThisWorkbook.Application.Sheets["IVAM"];
-        string vidal = dropDown14.SelectedItem.Label;
+        string seleccion = dropDown14.SelectedItem.Label;
 
-            if (vidal == "SELECT")
+            if (seleccion == "SELECT")
             {
                 return;
             }
             // A protected sheet refuses to show or hide its controls; IVAM is protected again at the end.
             IVAMF.Unprotect(4954);
 
-            if (vidal == "MENSUAL")
+            if (seleccion == "MENSUAL")
             {
                 // ScrollArea limits scrolling and selection to this block, and A1, activated
                 // below, lies inside it.
@@ -111,7 +111,7 @@ namespace GARVINEX
                 IVAMF.Range["A1"].Activate();
             }
 
-            if (vidal == "OP SIN CFDI")
+            if (seleccion == "OP SIN CFDI")
             {
                 // This is the same IVAM sheet as IVAMF. A ScrollArea stays on the sheet until
                 // another option replaces it, and the DIOT branch clears it.
@@ -126,7 +126,7 @@ namespace GARVINEX
                 IVAMF.Application.ActiveCell.Show();
             }
 
-            if (vidal == "RETENCIONES")
+            if (seleccion == "RETENCIONES")
             {
                 Excel.Worksheet RET = Globals.ThisWorkbook.Application.Sheets["RET"];
                 Excel.OLEObjects oleObjects = RET.OLEObjects();
@@ -139,7 +139,7 @@ namespace GARVINEX
             }
 
 
-            if (vidal == "DIOT")
+            if (seleccion == "DIOT")
             {
                 IVAMF.ScrollArea = "";
                 IVAMF.Visible = Excel.XlSheetVisibility.xlSheetVisible;
@@ -158,14 +158,14 @@ namespace GARVINEX
         private void dropDown15_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
 
-            string frankie = dropDown15.SelectedItem.Label;
+            string seleccion = dropDown15.SelectedItem.Label;
 
-            if (frankie == "SELECT")
+            if (seleccion == "SELECT")
             {
                 return;
             }
 
-                if (frankie == "RESUMEN")
+                if (seleccion == "RESUMEN")
                 {
                     Excel.Worksheet RET = Globals.ThisWorkbook.Application.Sheets["RET"];
                     Excel.OLEObjects oleObjects = RET.OLEObjects();
@@ -305,15 +305,15 @@ namespace GARVINEX
         }
         private void dropDown17_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
-            string v = dropDown17.SelectedItem.Label;
+            string seleccion = dropDown17.SelectedItem.Label;
 
-            if (v == "MAIL PARA INFORMACION")
+            if (seleccion == "MAIL PARA INFORMACION")
             {
 
             }
 
             // Shows the user where to request the operation manual.
-            if (v == "MANUAL DE OPERACION")
+            if (seleccion == "MANUAL DE OPERACION")
             {
                 MessageBox.Show($"SOLICITAR MANUAL: manuales@soporte.example", "AVISO DEL PROGRAMA");
 
