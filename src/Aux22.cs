@@ -596,57 +596,55 @@ namespace GARVINEX
 
 		public void RETXRFCA()
 		{
-			Excel.Worksheet worksheet = Globals.ThisWorkbook.Application.Sheets["PAGOS"];
-			Excel.Worksheet worksheet2 = Globals.ThisWorkbook.Application.Sheets["RET"];
+			Excel.Worksheet pagos = Globals.ThisWorkbook.Application.Sheets["PAGOS"];
+			Excel.Worksheet ret = Globals.ThisWorkbook.Application.Sheets["RET"];
 			// RET has to be unprotected before any formula is written into it. The sheet is left
 			// unprotected when the method returns, including on the early returns.
-			worksheet2.Unprotect(4954);
+			ret.Unprotect(4954);
 			// An empty A2 is taken to mean PAGOS has no data. Leaving here also stops End(xlDown)
 			// from running down an empty column to the last sheet row.
-			if (worksheet.Range["A2"].Value == null)
+			if (pagos.Range["A2"].Value == null)
 			{
 				MessageBox.Show("LA CARPETA PAGOS NO TIENE REGISTROS PARA PROCESAR", "AVISO DEL PROGRAMA");
 				return;
 			}
 			// "ACUM" in M2 marks the sheet as holding accumulated figures. This is the cell that
 			// RETXRFCM reads as the month, so running this method replaces any month picked there.
-			worksheet2.Range["M2"].Value = "ACUM";
-			Excel.Range range = worksheet.Range["A:A"].End[Excel.XlDirection.xlDown];
+			ret.Range["M2"].Value = "ACUM";
+			Excel.Range ultimaCelda = pagos.Range["A:A"].End[Excel.XlDirection.xlDown];
 			// End(xlDown) from column A stops at the last filled cell before the first gap, so
-			// rows after an empty cell in PAGOS column A are not counted. The +1 and +2 put num
-			// two rows past the row just after the data. For example, if data ends at row 120, num
-			// is 123. Every PAGOS range below ends at row 123 and takes in a few blank rows, which
-			// add nothing to the sums.
-			int num = range.Row + 1 + 2;
+			// rows after an empty cell in PAGOS column A are not counted. The +1 and +2 put
+			// finRango two rows past the row just after the data. For example, if data ends at row
+			// 120, finRango is 123. Every PAGOS range below ends at row 123 and takes in a few blank
+			// rows, which add nothing to the sums.
+			int finRango = ultimaCelda.Row + 1 + 2;
 			// Range.Activate only works when RET is the active sheet. Calling this with another
 			// sheet active raises a COM error.
-			worksheet2.Range["H3"].Activate();
-			int num2 = 4;
-			int num3 = num;
-			for (int i = num2; i < num3; i++)
+			ret.Range["H3"].Activate();
+			for (int i = 4; i < finRango; i++)
 			{
-				int num4 = i - 1;
+				int filaAnterior = i - 1;
 				// This builds a list of distinct IDs. For row i it counts how many times each
 				// PAGOS column L value already appears in H3:H(i-1) and takes the first value with
 				// count 0. When every value is already listed, the match fails and SI.ERROR gives
 				// "". Each row depends on the rows above it, so row 4 must be written before row
 				// 5, and so on, and H3 must not hold an ID.
-				worksheet2.Application.Range["H" + num4].Offset[1, 0].FormulaLocal = "=SI.ERROR(INDICE(PAGOS!$L$2:$L" + num + ", COINCIDIR(0, INDICE(CONTAR.SI($H$3:H" + num4 + ",PAGOS!$L$2:$L" + num + "), 0, 0), 0)), \"\")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 1].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\",PAGOS!Q2:Q" + num + ",\">0\")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 2].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$Q$2:$Q" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 0].FormulaLocal = "=SI.ERROR(INDICE(PAGOS!$L$2:$L" + finRango + ", COINCIDIR(0, INDICE(CONTAR.SI($H$3:H" + filaAnterior + ",PAGOS!$L$2:$L" + finRango + "), 0, 0), 0)), \"\")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 1].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\",PAGOS!Q2:Q" + finRango + ",\">0\")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 2].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$Q$2:$Q" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\")";
 				// K is the same as I, except that the rows are picked by P>0 instead of Q>0.
-				worksheet2.Application.Range["H" + num4].Offset[1, 3].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\",PAGOS!P2:P" + num + ",\">0\")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$P$2:$P" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 3].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\",PAGOS!P2:P" + finRango + ",\">0\")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$P$2:$P" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
 			}
 			// The summary row looks at rows 4 to 600, or down to the last output row when PAGOS
 			// has more than about 597 data rows.
-			int num5 = Math.Max(600, num);
-			worksheet2.Range["H2"].FormulaLocal = "=\"NUM DE RFC- \" & CONTAR.SI(M4:M" + num5 + ",\"S\")";
-			worksheet2.Range["I2"].FormulaLocal = "=SUMA(I4:I" + num5 + ")";
-			worksheet2.Range["J2"].FormulaLocal = "=SUMA(J4:J" + num5 + ")";
-			worksheet2.Range["K2"].FormulaLocal = "=SUMA(K4:K" + num5 + ")";
-			worksheet2.Range["L2"].FormulaLocal = "=SUMA(L4:L" + num5 + ")";
+			int finResumen = Math.Max(600, finRango);
+			ret.Range["H2"].FormulaLocal = "=\"NUM DE RFC- \" & CONTAR.SI(M4:M" + finResumen + ",\"S\")";
+			ret.Range["I2"].FormulaLocal = "=SUMA(I4:I" + finResumen + ")";
+			ret.Range["J2"].FormulaLocal = "=SUMA(J4:J" + finResumen + ")";
+			ret.Range["K2"].FormulaLocal = "=SUMA(K4:K" + finResumen + ")";
+			ret.Range["L2"].FormulaLocal = "=SUMA(L4:L" + finResumen + ")";
 		}
 
 		/// <summary>
@@ -656,52 +654,49 @@ namespace GARVINEX
 		/// </summary>
 		public void RETXRFCM()
 		{
-			Excel.Worksheet worksheet = Globals.ThisWorkbook.Application.Sheets["PAGOS"];
-			Excel.Worksheet worksheet2 = Globals.ThisWorkbook.Application.Sheets["RET"];
-			worksheet2.Unprotect(4954);
-			if (worksheet.Range["A2"].Value == null)
+			Excel.Worksheet pagos = Globals.ThisWorkbook.Application.Sheets["PAGOS"];
+			Excel.Worksheet ret = Globals.ThisWorkbook.Application.Sheets["RET"];
+			ret.Unprotect(4954);
+			if (pagos.Range["A2"].Value == null)
 			{
 				MessageBox.Show("LA CARPETA PAGOS NO TIENE REGISTROS PARA PROCESAR", "AVISO DEL PROGRAMA");
 				return;
 			}
 			// Without a month there is nothing to put in the per-month criterion, so the method
 			// stops before any formula is written.
-			if (worksheet2.Range["M2"].Value == null)
+			if (ret.Range["M2"].Value == null)
 			{
 				MessageBox.Show("NO SE HA SELECCIONADO EL MES DE CALCULO", "AVISO DEL PROGRAMA");
 				return;
 			}
 			// M2 is the selected month. Turning it to a string and writing it back keeps the cell
 			// and the formulas on the same text. For example, a numeric 3 gives "3".
-			object value = worksheet2.Range["M2"].Value;
-			string text = value.ToString();
-			worksheet2.Range["M2"].Value = text;
-			Excel.Range range = worksheet.Range["A:A"].End[Excel.XlDirection.xlDown];
-			int num = range.Row + 1 + 2;
-			worksheet2.Range["H3"].Activate();
-			int num2 = 4;
-			int num3 = num;
-			for (int i = num2; i < num3; i++)
+			string mes = ret.Range["M2"].Value.ToString();
+			ret.Range["M2"].Value = mes;
+			Excel.Range ultimaCelda = pagos.Range["A:A"].End[Excel.XlDirection.xlDown];
+			int finRango = ultimaCelda.Row + 1 + 2;
+			ret.Range["H3"].Activate();
+			for (int i = 4; i < finRango; i++)
 			{
-				int num4 = i - 1;
-				worksheet2.Application.Range["H" + num4].Offset[1, 0].FormulaLocal = "=SI.ERROR(INDICE(PAGOS!$L$2:$L" + num + ", COINCIDIR(0, INDICE(CONTAR.SI($H$3:H" + num4 + ",PAGOS!$L$2:$L" + num + "), 0, 0), 0)), \"\")";
+				int filaAnterior = i - 1;
+				ret.Application.Range["H" + filaAnterior].Offset[1, 0].FormulaLocal = "=SI.ERROR(INDICE(PAGOS!$L$2:$L" + finRango + ", COINCIDIR(0, INDICE(CONTAR.SI($H$3:H" + filaAnterior + ",PAGOS!$L$2:$L" + finRango + "), 0, 0), 0)), \"\")";
 				// The month text is pasted straight into the formula as the last criterion, so it
 				// must be a bare month number for the formula to parse. For example, "3" gives
 				// ",PAGOS!I2:I123,3)". The earlier I>0 criterion still applies, and both must
 				// hold.
-				worksheet2.Application.Range["H" + num4].Offset[1, 1].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\",PAGOS!Q2:Q" + num + ",\">0\",PAGOS!I2:I" + num + "," + text + ")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 2].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$Q$2:$Q" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\",PAGOS!I2:I" + num + "," + text + ")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 3].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\",PAGOS!P2:P" + num + ",\">0\",PAGOS!I2:I" + num + "," + text + ")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$P$2:$P" + num + ",PAGOS!$L$2:$L" + num + ",RET!$H" + i + ",PAGOS!$E$2:$E" + num + ",\"I\",PAGOS!$I$2:$I" + num + ",\">0\",PAGOS!I2:I" + num + "," + text + ")";
-				worksheet2.Application.Range["H" + num4].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 1].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\",PAGOS!Q2:Q" + finRango + ",\">0\",PAGOS!I2:I" + finRango + "," + mes + ")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 2].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$Q$2:$Q" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\",PAGOS!I2:I" + finRango + "," + mes + ")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 3].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$N$2:$N" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\",PAGOS!P2:P" + finRango + ",\">0\",PAGOS!I2:I" + finRango + "," + mes + ")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 4].FormulaLocal = "=SUMAR.SI.CONJUNTO(PAGOS!$P$2:$P" + finRango + ",PAGOS!$L$2:$L" + finRango + ",RET!$H" + i + ",PAGOS!$E$2:$E" + finRango + ",\"I\",PAGOS!$I$2:$I" + finRango + ",\">0\",PAGOS!I2:I" + finRango + "," + mes + ")";
+				ret.Application.Range["H" + filaAnterior].Offset[1, 5].FormulaLocal = "=SI(I" + i + "+K" + i + "=0,\"N\",\"S\")";
 			}
 			// The summary formulas match RETXRFCA, so they cover the same rows here too.
-			int num5 = Math.Max(600, num);
-			worksheet2.Range["H2"].FormulaLocal = "=\"NUM DE RFC- \" & CONTAR.SI(M4:M" + num5 + ",\"S\")";
-			worksheet2.Range["I2"].FormulaLocal = "=SUMA(I4:I" + num5 + ")";
-			worksheet2.Range["J2"].FormulaLocal = "=SUMA(J4:J" + num5 + ")";
-			worksheet2.Range["K2"].FormulaLocal = "=SUMA(K4:K" + num5 + ")";
-			worksheet2.Range["L2"].FormulaLocal = "=SUMA(L4:L" + num5 + ")";
+			int finResumen = Math.Max(600, finRango);
+			ret.Range["H2"].FormulaLocal = "=\"NUM DE RFC- \" & CONTAR.SI(M4:M" + finResumen + ",\"S\")";
+			ret.Range["I2"].FormulaLocal = "=SUMA(I4:I" + finResumen + ")";
+			ret.Range["J2"].FormulaLocal = "=SUMA(J4:J" + finResumen + ")";
+			ret.Range["K2"].FormulaLocal = "=SUMA(K4:K" + finResumen + ")";
+			ret.Range["L2"].FormulaLocal = "=SUMA(L4:L" + finResumen + ")";
 		}
 	}
 }
