@@ -146,11 +146,9 @@ namespace GARVINEX {
 			// "@" is Excel's Text number format. With it, account numbers typed into these columns
 			// keep leading zeros and separators instead of being turned into numbers or dates. The
 			// format only affects values entered after it is set.
-			string sFormat = "@";
-            object oValue = sFormat;
-            oRange.NumberFormat = sFormat;
+            oRange.NumberFormat = "@";
             // Only column A is widened. The other NUM CTA columns keep their current width.
-            this.get_Range("A:A", missing).ColumnWidth = oValue = 18;
+            this.get_Range("A:A", missing).ColumnWidth = 18;
 
         // Protection is put back with the same value used to unprotect it. The remaining arguments
         // are left as Type.Missing, so Excel applies its own defaults for what a user may still do

@@ -16,18 +16,18 @@ namespace GARVINEX
             Worksheet worksheet = (Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
             Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["XMLC"];
             string name = worksheet.Name;
-            dynamic label;
+            string label;
             if (name != "XMLC")
             {
                 MessageBox.Show("OPCION NO APLICABLE EN ESTA HOJA", "AVISO DEL PRORAMA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             label = this.dropDown9.SelectedItem.Label;
-            if ((string)label == "MES")
+            if (label == "MES")
             {
                 return;
             }
-            if ((string)label == "XMES")
+            if (label == "XMES")
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog
                 {
@@ -113,7 +113,7 @@ namespace GARVINEX
                 MessageBox.Show("El catalogo se incorporo satisfactoriamente", "AVISO DEL PROGRAMA", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             // Clearing removes the header cells A2:E2 and the imported rows from row 4 onward.
-            if ((string)label == "ELIMINAR")
+            if (label == "ELIMINAR")
             {
                 if (name != "XMLC")
                 {

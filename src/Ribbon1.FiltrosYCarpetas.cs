@@ -13,8 +13,8 @@ namespace GARVINEX
         /// </summary>
         private void dropDown3_SelectionChanged(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
-            Excel.Worksheet SHEET = (Excel.Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
-            string SHEETN = SHEET.Name.ToString();
+            Excel.Worksheet SHEET = Globals.ThisWorkbook.Application.ActiveSheet;
+            string SHEETN = SHEET.Name;
 
             // Row number as text, so cells of the active row can be addressed, e.g. row 7 gives
             // "E7" and "C7".
@@ -131,23 +131,23 @@ namespace GARVINEX
             {
                 if (sel == "COBROS")
                 {
-                    Excel.Worksheet selwsC = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["COBROS"];
+                    Excel.Worksheet selwsC = Globals.ThisWorkbook.Application.Sheets["COBROS"];
                     // A hidden sheet cannot be activated, so it is made visible first.
                     selwsC.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                     selwsC.Activate();
-                    ((Excel.Worksheet)selwsC).Rows.Application.ActiveWindow.SplitRow = 1;
-                    ((Excel.Worksheet)selwsC).Rows.Application.ActiveWindow.FreezePanes = true;
-                    ((Excel.Worksheet)selwsC).Range["A2"].Activate();
+                    selwsC.Rows.Application.ActiveWindow.SplitRow = 1;
+                    selwsC.Rows.Application.ActiveWindow.FreezePanes = true;
+                    selwsC.Range["A2"].Activate();
                 }
 
                 if (sel == "PAGOS")
                 {
-                    Excel.Worksheet selwsP = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["PAGOS"];
+                    Excel.Worksheet selwsP = Globals.ThisWorkbook.Application.Sheets["PAGOS"];
                     selwsP.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                     selwsP.Activate();
-                    ((Excel.Worksheet)selwsP).Rows.Application.ActiveWindow.SplitRow = 1;
-                    ((Excel.Worksheet)selwsP).Rows.Application.ActiveWindow.FreezePanes = true;
-                    ((Excel.Worksheet)selwsP).Range["A2"].Activate();                    
+                    selwsP.Rows.Application.ActiveWindow.SplitRow = 1;
+                    selwsP.Rows.Application.ActiveWindow.FreezePanes = true;
+                    selwsP.Range["A2"].Activate();                    
                 }
             }
         }
@@ -157,8 +157,8 @@ namespace GARVINEX
         /// </summary>
         private void dropDown5_SelectionChanged(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
-            Excel.Worksheet SHEET = (Excel.Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
-            string SHEETN = SHEET.Name.ToString();
+            Excel.Worksheet SHEET = Globals.ThisWorkbook.Application.ActiveSheet;
+            string SHEETN = SHEET.Name;
 
             if (SHEETN == "COBROS" || SHEETN == "PAGOS")
             {
@@ -216,8 +216,8 @@ namespace GARVINEX
         /// </summary>
         private void dropDown6_SelectionChanged(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
-            Excel.Worksheet SHEET = (Excel.Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
-            string SHEETN = SHEET.Name.ToString();
+            Excel.Worksheet SHEET = Globals.ThisWorkbook.Application.ActiveSheet;
+            string SHEETN = SHEET.Name;
             string valA = Convert.ToString(SHEET.Application.ActiveCell.Value);
 
             String sel = dropDown6.SelectedItem.Label;
@@ -274,41 +274,41 @@ namespace GARVINEX
         /// </summary>
         private void dropDown7_SelectionChanged(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
-            Excel.Worksheet SHEET = (Excel.Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
+            Excel.Worksheet SHEET = Globals.ThisWorkbook.Application.ActiveSheet;
 
             string sel2 = dropDown7.SelectedItem.Label;
 
             if (sel2 == "BALANZAS")
             {
-                Excel.Worksheet selwsB = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["XMLB"];
+                Excel.Worksheet selwsB = Globals.ThisWorkbook.Application.Sheets["XMLB"];
                 selwsB.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                 // Rows 1 to 3 are frozen and the cursor starts at A4, the first row below them.
                 selwsB.Activate();
-                ((Excel.Worksheet)selwsB).Rows.Application.ActiveWindow.SplitRow = 3;
-                ((Excel.Worksheet)selwsB).Rows.Application.ActiveWindow.FreezePanes = true;
-                ((Excel.Worksheet)selwsB).Range["A4"].Activate();
+                selwsB.Rows.Application.ActiveWindow.SplitRow = 3;
+                selwsB.Rows.Application.ActiveWindow.FreezePanes = true;
+                selwsB.Range["A4"].Activate();
             }
             if (sel2 == "CATALOGO")
             {
-                Excel.Worksheet selwsC = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["XMLC"];
-                Excel.OLEObjects TEST = ((Excel.Worksheet)selwsC).OLEObjects();
+                Excel.Worksheet selwsC = Globals.ThisWorkbook.Application.Sheets["XMLC"];
+                Excel.OLEObjects oleObjects = selwsC.OLEObjects();
                 selwsC.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                 // The embedded objects on XMLC are shown along with the sheet.
-                TEST.Visible = true;
+                oleObjects.Visible = true;
                 selwsC.Activate();                
 
-                ((Excel.Worksheet)selwsC).Rows.Application.ActiveWindow.SplitRow = 3;
-                ((Excel.Worksheet)selwsC).Rows.Application.ActiveWindow.FreezePanes = true;
-                ((Excel.Worksheet)selwsC).Range["A4"].Activate();
+                selwsC.Rows.Application.ActiveWindow.SplitRow = 3;
+                selwsC.Rows.Application.ActiveWindow.FreezePanes = true;
+                selwsC.Range["A4"].Activate();
             }
             if (sel2 == "RES CONTABLE")
             {
-                Excel.Worksheet selwsC = (Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RCONTA"];
+                Excel.Worksheet selwsC = Globals.ThisWorkbook.Application.Sheets["RCONTA"];
                 // RCONTA is unprotected while it is shown and selected, then protected again.
                 selwsC.Unprotect(4954);
                 selwsC.Visible = Excel.XlSheetVisibility.xlSheetVisible;
                 selwsC.Activate();
-                ((Excel.Worksheet)selwsC).Range["A1"].Activate();
+                selwsC.Range["A1"].Activate();
                 selwsC.Protect(4954);
             }
             if (sel2 == "SELECT")

@@ -134,7 +134,6 @@ namespace GARVINEX {
                             // Every formula below refers to this row number, taken before any
                             // deletion in this pass.
                             int fila = hoja.Application.ActiveCell.Row;
-                            object valor = hoja.Application.Range["A" + fila].Value;
                             // Llenamos por defecto
                             Excel.Range versionCurrentRow = hoja.Application.ActiveCell.get_Offset(0, 1);
                             versionCurrentRow.Value = ncfdiEmitido3.nFecha(nombreArchivo);
@@ -315,7 +314,6 @@ namespace GARVINEX {
                             if (hojaActiva == "CFDIN") {
                                 Nnom nomin = new Nnom();
                                 int fila = hoja.Application.ActiveCell.Row;
-                                object valor = hoja.Application.Range["A" + fila].Value;
                                 // Llenamos por defecto
                                 Excel.Range versionCurrentRow = hoja.Application.ActiveCell.get_Offset(0, 1);
                                 // In this layout column B takes the UUID and C takes Ncpostal. The
@@ -492,7 +490,6 @@ namespace GARVINEX {
                         // the loop.
                         if (hojaActiva == "CFDIE" || hojaActiva == "CFDIR" || hojaActiva == "CFDIC") {
                             int fila = hoja.Application.ActiveCell.Row;
-                            object valor = hoja.Application.Range["A" + fila].Value;
                             // Llenamos por defecto
                             Excel.Range versionCurrentRow = hoja.Application.ActiveCell.get_Offset(0, 1);
                             versionCurrentRow.Value = ncfdiEmitido4.nFecha(nombreArchivo);
@@ -652,7 +649,6 @@ namespace GARVINEX {
                                 // filter as the try block.
                                 Nnom4 nomin = new Nnom4();
                                 int fila = hoja.Application.ActiveCell.Row;
-                                object valor = hoja.Application.Range["A" + fila].Value;
                                 // Llenamos por defecto
                                 Excel.Range versionCurrentRow = hoja.Application.ActiveCell.get_Offset(0, 1);
                                 versionCurrentRow.Value = nomin.Nuuid(nombreArchivo);
