@@ -16,7 +16,6 @@ namespace GARVINEX
         {
             this.Unprotect(4954);
             this.cbNOM.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-            string NUM = this.cbNOM.Text;
             this.Range["C5:F24,F27:F30,J3:M3,J5:M200"].NumberFormat = "#,##0";
             this.Range["B5:B25"].NumberFormat = "@";
             this.Range["F26"].NumberFormat = "##%";
@@ -142,14 +141,14 @@ namespace GARVINEX
         private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             var rn = (Microsoft.Office.Interop.Excel.Worksheet)Globals.ThisWorkbook.Application.Sheets["RNOM"];
-            int a1 = 15000;
+            int nReg = 15000;
             string NUM = this.cbNOM.Text;
             if (NUM == "1")
             {
                 rn.Unprotect(4954);
                 Aux18 aa = new Aux18();
                 aa.M1();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 a11 = new Aux18();
                 a11.RFC1();
@@ -162,7 +161,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 bb = new Aux18();
                 bb.M2();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 bb1 = new Aux18();
                 bb1.RFC1();
@@ -173,7 +172,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 cc = new Aux18();
                 cc.M3();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 cc1 = new Aux18();
                 cc1.RFC1();
@@ -184,7 +183,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 dd = new Aux18();
                 dd.M4();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 dd1 = new Aux18();
                 dd1.RFC1();
@@ -195,7 +194,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 ee = new Aux18();
                 ee.M5();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 ee1 = new Aux18();
                 ee1.RFC1();
@@ -206,7 +205,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 ff = new Aux18();
                 ff.M6();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 ff1 = new Aux18();
                 ff1.RFC1();
@@ -217,7 +216,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 gg = new Aux18();
                 gg.M7();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 gg1 = new Aux18();
                 gg1.RFC1();
@@ -228,7 +227,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 hh = new Aux18();
                 hh.M8();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 hh1 = new Aux18();
                 hh1.RFC1();
@@ -239,7 +238,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 ii = new Aux18();
                 ii.M9();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 ii1 = new Aux18();
                 ii1.RFC1();
@@ -250,7 +249,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 jj = new Aux18();
                 jj.M10();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 jj1 = new Aux18();
                 jj1.RFC1();
@@ -261,7 +260,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 kk = new Aux18();
                 kk.M11();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 kk1 = new Aux18();
                 kk1.RFC1();
@@ -272,7 +271,7 @@ namespace GARVINEX
                 rn.Unprotect(4954);
                 Aux18 mm01 = new Aux18();
                 mm01.M12();
-                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + a1 + "," + NUM + ")";
+                rn.Range["B3"].FormulaLocal = "=CONTAR.SI(CFDIN!E2:E" + nReg + "," + NUM + ")";
                 rn.Range["H3"].Value = NUM;
                 Aux18 mm = new Aux18();
                 mm.RFC1();
