@@ -3,9 +3,9 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace GARVINEX
 {
     /// <summary>
-    /// Fills the IVAM sheet with SUMIFS formulas, one column per project: CB1 writes column B for
-    /// project 1, CC2 column C for project 2, CD3 column D for project 3. The three methods differ
-    /// only in the column letter and the project number used as the criterion.
+    /// Fills the IVAM sheet with SUMIFS formulas, one column per month: CB1 writes column B for
+    /// month 1, CC2 column C for month 2, CD3 column D for month 3. The three methods differ
+    /// only in the column letter and the month number used as the criterion.
     /// </summary>
     partial class Aux23
     {

@@ -52,8 +52,8 @@ namespace GARVINEX
 
             // <<<<<<<ISR>>>>>>>
             this.Range["D6"].FormulaLocal = "=RCONTA!C16";
-            // A negative FINF!C46 counts as accumulable income with its sign flipped; line 64
-            // sends a positive one to deductions. For example, -500 gives D7=500 and D15=0, while
+            // A negative FINF!C46 counts as accumulable income with its sign flipped; D15
+            // below sends a positive one to deductions. For example, -500 gives D7=500 and D15=0, while
             // 500 gives D7=0 and D15=500.
             this.Range["D7"].FormulaLocal = "=SI(FINF!C46>0,0,FINF!C46*-1)";
             // Income rows D6:D9 are added and exempt income in D10 is subtracted. For example,

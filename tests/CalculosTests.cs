@@ -12,7 +12,7 @@ namespace GARVINEX.Tests
         public CalculosTests(Libro libro) { host = libro.Host; }
 
         [Fact]
-        public void J24_RnomSummarisesTheMonthsPayrollAndZeroClears()
+        public void RnomSummarisesTheMonthsPayrollAndZeroClears()
         {
             host.Importar("CFDIN", "button1", "nomina33.xml", "nomina40.xml");
             Excel.Worksheet rnom = host.Hoja("RNOM");
@@ -52,7 +52,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J25_IsrmFillsAMonthOrTheYearAndZeroClearsKeepingTheInputs()
+        public void IsrmFillsAMonthOrTheYearAndZeroClearsKeepingTheInputs()
         {
             host.Ejercicio("2022");
             try
@@ -79,7 +79,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J8_J26_SortedPueRowsKeepTheirMonthAndIvamTakesThatMonthsBaseAndIva()
+        public void SortedPueRowsKeepTheirMonthAndIvamTakesThatMonthsBaseAndIva()
         {
             host.Ejercicio("2023");
             try
@@ -101,7 +101,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J26_IvamBankDepositsOfTheMonthAreInPesos()
+        public void IvamBankDepositsOfTheMonthAreInPesos()
         {
             // A PPD invoice in USD at 17.50: the user types what was paid (1000) and the month (2).
             host.Importar("COBROS", "button6", "cfdi40_usd.xml");
@@ -113,7 +113,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J26_IvamFillsAMonthOrTheYearZeroClearsAndDiotSumsPagosByRfc()
+        public void IvamFillsAMonthOrTheYearZeroClearsAndDiotSumsPagosByRfc()
         {
             host.Ejercicio("2022");
             try

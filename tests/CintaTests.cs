@@ -19,7 +19,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J2_CarpetasOpensTheCfdiSheetWithItsHeaderFrozen()
+        public void CarpetasOpensTheCfdiSheetWithItsHeaderFrozen()
         {
             host.Ir("INICIO");
             host.Elegir("dropDown1", "CFDIN");
@@ -29,7 +29,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J3_VerXmlWithoutAPathInTheCellSaysItWasNotFound()
+        public void VerXmlWithoutAPathInTheCellSaysItWasNotFound()
         {
             host.Ir("CFDIE", "A2").get_Range("A2").Value = null;
             Assert.Equal(new[] { "NO SE LOCALIZO EL ARCHIVO XML EN LA RUTA SELECCIONADA DE LA COLUMNA << A >> " },
@@ -44,7 +44,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J7_CarpetasOpensCobrosOrPagos()
+        public void CarpetasOpensCobrosOrPagos()
         {
             host.Elegir("dropDown4", "PAGOS");
             Abierta("PAGOS", "A2");
@@ -54,7 +54,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J10_CarpetasOpensTheAccountingSheetsAndSelectShowsFilteredRows()
+        public void CarpetasOpensTheAccountingSheetsAndSelectShowsFilteredRows()
         {
             host.Elegir("dropDown7", "BALANZAS");
             Abierta("XMLB", "A4");
@@ -77,7 +77,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J13_FactoresOpensFutiFinfWithItsButtonAndInpc()
+        public void FactoresOpensFutiFinfWithItsButtonAndInpc()
         {
             host.Elegir("dropDown10", "UTILIDAD");
             Abierta("FUTI", "A2");
@@ -89,7 +89,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J14_ActivoFijoOpensItsSheetsAndLimpiarDatosAsksFirst()
+        public void ActivoFijoOpensItsSheetsAndLimpiarDatosAsksFirst()
         {
             host.Elegir("dropDown11", "TIPOS");
             Abierta("TIPAF", "A2");
@@ -115,7 +115,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J16_DeclaracionesOpensDypAndResetsTheMonitor()
+        public void DeclaracionesOpensDypAndResetsTheMonitor()
         {
             host.Elegir("dropDown12", "DYP");
             Abierta("DYP", "A2");
@@ -131,7 +131,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J17_IsrOpensEachIsrSheet()
+        public void IsrOpensEachIsrSheet()
         {
             host.Elegir("dropDown13", "MENSUAL");
             Abierta("ISRM", "A2");
@@ -148,7 +148,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J18_IvaOpensEachBlockOfIvam()
+        public void IvaOpensEachBlockOfIvam()
         {
             host.Elegir("dropDown14", "MENSUAL");
             Abierta("IVAM", "A1");
@@ -165,7 +165,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J19_RetResumenOpensRet()
+        public void RetResumenOpensRet()
         {
             host.Ir("INICIO");
             host.Elegir("dropDown15", "RESUMEN");
@@ -173,7 +173,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J20_EliminarDatosDeletesTheRowCellRangeOrSheetAfterAsking()
+        public void EliminarDatosDeletesTheRowCellRangeOrSheetAfterAsking()
         {
             Excel.Worksheet cfdic = host.Ir("CFDIC");
             for (int fila = 2; fila <= 6; fila++) cfdic.get_Range("A" + fila).Value = "archivo" + fila + ".xml";
@@ -202,14 +202,14 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J21_ManualDeOperacionSaysWhereToAskForIt()
+        public void ManualDeOperacionSaysWhereToAskForIt()
         {
             Assert.Equal(new[] { "SOLICITAR MANUAL: manuales@soporte.example" },
                 Usuario.Responder(() => host.Elegir("dropDown17", "MANUAL DE OPERACION")));
         }
 
         [Fact]
-        public void J22_OcultarHojaHidesTheActiveSheetButNotInicio()
+        public void OcultarHojaHidesTheActiveSheetButNotInicio()
         {
             host.Ir("TOPAF");
             host.Pulsar("button2");

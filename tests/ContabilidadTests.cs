@@ -13,7 +13,7 @@ namespace GARVINEX.Tests
         public ContabilidadTests(Libro libro) { host = libro.Host; }
 
         [Fact]
-        public void J11_BalanzasImportsEachMonthIntoItsBlockAndEliminarClearsOne()
+        public void BalanzasImportsEachMonthIntoItsBlockAndEliminarClearsOne()
         {
             Excel.Worksheet xmlb = host.Ir("XMLB", "A4");
             Assert.Equal(new[] { "La Balanza de ENERO se incorporo satisfactoriamente" },
@@ -54,7 +54,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J12_CatalogosImportsTheChartOfAccountsAndEliminarClearsIt()
+        public void CatalogosImportsTheChartOfAccountsAndEliminarClearsIt()
         {
             host.Ir("INICIO");
             Assert.Equal(new[] { "OPCION NO APLICABLE EN ESTA HOJA" }, Usuario.Responder(() => host.Elegir("dropDown9", "XMES")));
@@ -79,7 +79,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J10_RcontaShowsTheNameAndDecemberBalanceOfTheAccountsTyped()
+        public void RcontaShowsTheNameAndDecemberBalanceOfTheAccountsTyped()
         {
             host.Ir("XMLC");
             Usuario.Responder(() => host.Elegir("dropDown9", "XMES"), Libro.Dato("catalogo_2023_12.xml"));
@@ -96,7 +96,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J15_CalcularDepFillsTheDepreciationFormulasDownToTheLastAsset()
+        public void CalcularDepFillsTheDepreciationFormulasDownToTheLastAsset()
         {
             Excel.Worksheet afijo = host.Ir("AFIJO", "A5");
             afijo.get_Range("A5:G8").ClearContents();
@@ -150,7 +150,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J23_FinfCalcularFillsTheFactorAndLimpiarClearsIt()
+        public void FinfCalcularFillsTheFactorAndLimpiarClearsIt()
         {
             host.Elegir("dropDown10", "INFLACION");
             Button boton = host.ControlDeHoja<Button>("button1");

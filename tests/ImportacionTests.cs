@@ -20,7 +20,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J1_ImportsInvoicesOfBothVersionsIntoCfdieAndDropsPayroll()
+        public void ImportsInvoicesOfBothVersionsIntoCfdieAndDropsPayroll()
         {
             Excel.Worksheet h = Importar("CFDIE", "button1", "cfdi33_ingreso.xml", "cfdi40_ingreso.xml", "nomina33.xml");
             Assert.Equal(Libro.Dato("cfdi33_ingreso.xml"), h.Valor("A2"));
@@ -42,7 +42,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J1_ImportsIntoCfdirWithTheIssuerInFAndG()
+        public void ImportsIntoCfdirWithTheIssuerInFAndG()
         {
             Excel.Worksheet h = Importar("CFDIR", "button1", "cfdi40_ingreso.xml", "cfdi33_ingreso.xml");
             Assert.Equal(2001.0, h.Valor("E2"));
@@ -54,7 +54,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J1_ImportsIntoCfdicBelowTheRowsAlreadyThere()
+        public void ImportsIntoCfdicBelowTheRowsAlreadyThere()
         {
             Excel.Worksheet h = Importar("CFDIC", "button1", "cfdi33_ingreso.xml");
             host.Ir("CFDIC");
@@ -65,7 +65,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J1_ImportsPayrollIntoCfdinAndDropsInvoices()
+        public void ImportsPayrollIntoCfdinAndDropsInvoices()
         {
             Excel.Worksheet h = Importar("CFDIN", "button1", "nomina33.xml", "cfdi40_ingreso.xml", "nomina40.xml");
             Assert.Equal("B1B2C3D4-3333-4333-8333-000000000003", h.Valor("B2"));
@@ -85,7 +85,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J1_ChecksTheSheetAndStopsOnNoOrCancel()
+        public void CfdiImportChecksTheSheetAndStopsOnNoOrCancel()
         {
             host.Ir("FINF");
             Assert.Equal(new[] { NoAplicable }, Usuario.Responder(() => host.Pulsar("button1")));
@@ -98,7 +98,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J4_OrdenarSortsTheCfdiRowsByFolioOrDate()
+        public void OrdenarSortsTheCfdiRowsByFolioOrDate()
         {
             Excel.Worksheet h = Importar("CFDIE", "button1", "cfdi40_ingreso.xml", "cfdi33_ingreso.xml", "cfdi40_usd.xml");
             Assert.Equal(new[] { "REGISTROS ORDENADOS POR FOLIO" }, Usuario.Responder(() => host.Elegir("dropDown2", "FOLIO")));
@@ -119,7 +119,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J5_FiltrarKeepsTheRowsLikeTheActiveCell()
+        public void FiltrarKeepsTheRowsLikeTheActiveCell()
         {
             Excel.Worksheet h = Importar("CFDIE", "button1", "cfdi33_ingreso.xml", "cfdi40_usd.xml", "cfdi40_ingreso.xml");
             host.Ir("CFDIE", "K3");
@@ -148,7 +148,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J6_ImportsPaymentsIntoCobros()
+        public void ImportsPaymentsIntoCobros()
         {
             Excel.Worksheet h = Importar("COBROS", "button6", "cfdi33_ingreso.xml", "cfdi40_usd.xml");
             Assert.Equal(1001.0, h.Valor("B2"));
@@ -167,7 +167,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J6_ImportsPaymentsIntoPagosWithTheIssuerInL()
+        public void ImportsPaymentsIntoPagosWithTheIssuerInL()
         {
             Excel.Worksheet h = Importar("PAGOS", "button6", "cfdi40_ingreso.xml");
             Assert.Equal(2001.0, h.Valor("B2"));
@@ -177,7 +177,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J6_ChecksTheSheetAndStopsOnNoOrCancel()
+        public void PaymentsImportChecksTheSheetAndStopsOnNoOrCancel()
         {
             host.Ir("CFDIE");
             Assert.Equal(new[] { NoAplicable }, Usuario.Responder(() => host.Pulsar("button6")));
@@ -191,7 +191,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J8_OrdenarSortsCobrosByFolioOrDate()
+        public void OrdenarSortsCobrosByFolioOrDate()
         {
             host.Ejercicio("2022");
             Excel.Worksheet h = Importar("COBROS", "button6", "cfdi40_ingreso.xml", "cfdi33_ingreso.xml", "cfdi40_usd.xml");
@@ -207,7 +207,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J9_FiltrarKeepsThePaymentsLikeTheActiveCell()
+        public void FiltrarKeepsThePaymentsLikeTheActiveCell()
         {
             host.Ejercicio("2022");
             Excel.Worksheet h = Importar("PAGOS", "button6", "cfdi33_ingreso.xml", "cfdi40_usd.xml");

@@ -12,7 +12,7 @@ namespace GARVINEX.Tests
         public RetMonitorTests(Libro libro) { host = libro.Host; }
 
         [Fact]
-        public void J27_RetSummarisesTheMonthsWithholdingsOrTheYear()
+        public void RetSummarisesTheMonthsWithholdingsOrTheYear()
         {
             host.Ejercicio("2022");
             try
@@ -37,7 +37,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J27_RetxrfcmSaysWhenPagosIsEmpty()
+        public void RetxrfcmSaysWhenPagosIsEmpty()
         {
             host.Ir("PAGOS").get_Range("A2:AW50").ClearContents();
             Assert.Equal(new[] { "LA CARPETA PAGOS NO TIENE REGISTROS PARA PROCESAR" }, host.Mes("dropDown15", "RESUMEN", "cbRET", "1"));
@@ -45,7 +45,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J25_J28_IsrmAndMonitorSumTheTaxesWithheldOnTheMonthsCobrosAndPagos()
+        public void IsrmAndMonitorSumTheTaxesWithheldOnTheMonthsCobrosAndPagos()
         {
             host.Ejercicio("2023");
             try
@@ -68,7 +68,7 @@ namespace GARVINEX.Tests
         }
 
         [Fact]
-        public void J28_MonitorFillsTheMonthsDeclarationCheck()
+        public void MonitorFillsTheMonthsDeclarationCheck()
         {
             host.Importar("CFDIN", "button1", "nomina33.xml", "nomina40.xml");
             Excel.Worksheet monitor = host.Hoja("MONITOR");

@@ -10,7 +10,7 @@ namespace GARVINEX.Tests
         public StartTests(Libro libro) { this.libro = libro; }
 
         [Fact]
-        public void J0_OpeningTheWorkbookLaysOutTheSheetsAndShowsClientesAtW1()
+        public void OpeningTheWorkbookLaysOutTheSheetsAndShowsClientesAtW1()
         {
             Excel.Application app = libro.Host.Workbook.Application;
             Assert.Equal("CLIENTES", libro.HojaInicial);
