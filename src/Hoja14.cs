@@ -119,7 +119,7 @@ namespace GARVINEX {
 
             //Alineación
             Range["AE2:AF2,AM2:AN2"].MergeCells = true;
-            Range["AE2:AF2,AM2:AN2"].VerticalAlignment = Excel.XlHAlign.xlHAlignCenter;
+            Range["AE2:AF2,AM2:AN2"].VerticalAlignment = Excel.XlVAlign.xlVAlignCenter;
 
             Range["A2,A3"].HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;    
             Range["E3"].HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;

@@ -107,9 +107,9 @@ namespace GARVINEX
             this.Range["E29,J3:M3"].Interior.Color = Microsoft.Office.Interop.Excel.XlRgbColor.rgbLightGoldenrodYellow;
             this.Range["A1:F1,H1:M1,D25:F25,D26:E26,D27:E27,D28:E28,D30:E30,A31:F31"].MergeCells = true;
             this.Range["H2:H3,A4:F4,A16,B:B,D25,E29,H1,H4:M4"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            this.Range["E29"].VerticalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+            this.Range["E29"].VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
             this.Range["A2:A3,A5:A15,A17:A24"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
-            this.Range["B2,H2:H3"].VerticalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+            this.Range["B2,H2:H3"].VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
             Microsoft.Office.Interop.Excel.Range range = this.Range["H4:M200,D26:F30,A26:B27,A31,H2:H3,J3:M3"];
             range.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlDot;
             range.Borders.Weight= Microsoft.Office.Interop.Excel.XlBorderWeight.xlHairline;
