@@ -13,8 +13,8 @@ namespace GARVINEX
         // ──────────────────────────────
         private void dropDown9_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
-            Worksheet worksheet = (Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
-            Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["XMLC"];
+            Worksheet worksheet = Globals.ThisWorkbook.Application.ActiveSheet;
+            Worksheet val = Globals.ThisWorkbook.Application.Sheets["XMLC"];
             string name = worksheet.Name;
             string label;
             if (name != "XMLC")
@@ -140,15 +140,15 @@ namespace GARVINEX
             }
             if (label == "UTILIDAD")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["FUTI"];
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["FUTI"];
                 val.Visible = XlSheetVisibility.xlSheetVisible;
                 val.Activate();
                 val.Range["A2"].Activate();
             }
             if (label == "INFLACION")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["FINF"];
-                OLEObjects oLEObjects = (OLEObjects)val.OLEObjects(Type.Missing);
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["FINF"];
+                OLEObjects oLEObjects = val.OLEObjects();
                 val.Visible = XlSheetVisibility.xlSheetVisible;
                 val.Activate();
                 // The sheet's embedded controls are made visible after the sheet itself is shown
@@ -158,7 +158,7 @@ namespace GARVINEX
             }
             if (label == "INPC")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["INPC"];
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["INPC"];
                 val.Visible = XlSheetVisibility.xlSheetVisible;
                 val.Activate();
                 val.Range["A56"].Activate();
@@ -174,29 +174,29 @@ namespace GARVINEX
             }
             if (label == "INTEGRACION")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["AFIJO"];
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["AFIJO"];
                 val.Visible = XlSheetVisibility.xlSheetVisible;
                 val.Activate();
                 val.Range["A2"].Activate();
             }
             if (label == "TIPOS")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["TIPAF"];
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["TIPAF"];
                 val.Visible = XlSheetVisibility.xlSheetVisible;
                 val.Activate();
                 val.Range["A2"].Activate();
             }
             if (label == "TOPE DEDUCCION")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["TOPAF"];
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["TOPAF"];
                 val.Visible = XlSheetVisibility.xlSheetVisible;
                 val.Activate();
                 val.Range["A2"].Activate();
             }
             if (label == "LIMPIAR DATOS")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["AFIJO"];
-                Worksheet val2 = (Worksheet)Globals.ThisWorkbook.Application.ActiveSheet;
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["AFIJO"];
+                Worksheet val2 = Globals.ThisWorkbook.Application.ActiveSheet;
                 string name = val2.Name;
                 if (name != "AFIJO")
                 {
@@ -233,7 +233,7 @@ namespace GARVINEX
             }
             if (label == "DYP")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["DYP"];
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["DYP"];
                 val.Visible = XlSheetVisibility.xlSheetVisible;
                 val.Activate();
                 val.Range["A2"].Activate();
@@ -252,10 +252,10 @@ namespace GARVINEX
             }
             if (label == "MONITOR")
             {
-                Worksheet val = (Worksheet)Globals.ThisWorkbook.Application.Sheets["MONITOR"];
+                Worksheet val = Globals.ThisWorkbook.Application.Sheets["MONITOR"];
                 val.Unprotect(4954);
                 val.Visible = XlSheetVisibility.xlSheetVisible;
-                OLEObjects oLEObjects = (OLEObjects)val.OLEObjects(Type.Missing);
+                OLEObjects oLEObjects = val.OLEObjects();
                 oLEObjects.Visible = true;
                 val.Activate();
                 // The inputs C5:F12 are cleared and the difference formulas are rewritten, in case
