@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Xml;
-using Form = System.Windows.Forms;
 
 namespace GARVINEX
 {
@@ -47,13 +46,13 @@ namespace GARVINEX
                     // written, and accounts fill rows 4 downward. For month 1 the block is A to E,
                     // columns 1 to 5.
                     case "ENE":
-                        Form.OpenFileDialog Openfd = new Form.OpenFileDialog();
+                        OpenFileDialog Openfd = new OpenFileDialog();
                         Openfd.Multiselect = false;//Desactiva la opción de multiselección
                         Openfd.Filter = "Archivos xml|*.xml"; //Establece que solo mostrara los archivos .xml 
-                        Form.DialogResult dr= Openfd.ShowDialog();
+                        DialogResult dr= Openfd.ShowDialog();
 
                             //Valida que el Archivo sea seleecionado y no cancelado
-                            if (dr == Form.DialogResult.OK)
+                            if (dr == DialogResult.OK)
                             {
                                 //Libera la hoja
                                 xmlbxml.Unprotect(4954);
@@ -186,13 +185,13 @@ namespace GARVINEX
                     case "FEB":
                         // Month 2 block: columns F to J, numbers 6 to 10 (5 × 1 + 1 = 6). The
                         // steps are those of month 1, shifted five columns to the right.
-                        Form.OpenFileDialog Openfd1 = new Form.OpenFileDialog();
+                        OpenFileDialog Openfd1 = new OpenFileDialog();
                         Openfd1.Multiselect = false;//Desactiva la opción de multiselección
                         Openfd1.Filter = "Archivos xml|*.xml"; //Establece que solo mostrara los archivos .xml 
-                        Form.DialogResult dr1 = Openfd1.ShowDialog();
+                        DialogResult dr1 = Openfd1.ShowDialog();
 
                         //Valida que el Archivo sea seleecionado y no cancelado
-                        if (dr1 == Form.DialogResult.OK)
+                        if (dr1 == DialogResult.OK)
                         {
                             //Libera la hoja
                             xmlbxml.Unprotect(4954);
